@@ -101,7 +101,7 @@ public class RenderScene : MonoBehaviour
             {
                 // Saving comes before unloading. Unload(true) also destroys objects loaded from
                 // the bundle, unlike Unload(false) in Init.
-                Database.LocalDb.Singleton.Save("sys");
+                Render.Database.LocalDb.Singleton.Save("sys");
                 playing = false;
                 //卸载资源包
                 if (bundle != null) bundle.Unload(true);
@@ -137,13 +137,13 @@ public class RenderScene : MonoBehaviour
     void OnApplicationPause(bool pauseStatus)
     {
         // A paused app may be closed without OnApplicationQuit, so local data is saved here too.
-        if (playing) Database.LocalDb.Singleton.Save("sys");
+        if (playing) Render.Database.LocalDb.Singleton.Save("sys");
     }
 
     void OnApplicationQuit()
     {
         Debug.Log("Application ending after " + Time.time + " seconds");
-        if (playing) Database.LocalDb.Singleton.Save("sys");
+        if (playing) Render.Database.LocalDb.Singleton.Save("sys");
     }
 
     private void OnLowMemory()

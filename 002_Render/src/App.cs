@@ -1,26 +1,19 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Render.Consts;
 using Render.Models;
 using Render.Utils;
-using Render.Leancloud;
 using Render.Scenes;
-using Render.Constants;
 using Render.Apis;
 using DG.Tweening;
-using UnityEngine.Audio;
 using UnityEngine.SceneManagement;
 using System.Linq;
 using UnityEngine.UI;
 using Render.Database;
-using Render.Widgets;
 using Render.View;
 using System.Threading.Tasks;
-using Render.Resources;
 using Render.View.Popup;
 using Google.Protobuf;
-using Render.Bridges;
 using Render.View.LoadingView;
 using Newtonsoft.Json.Linq;
 
@@ -153,7 +146,7 @@ namespace Render
                 storeConfig[storeId] = new JObject();
                 if (!String.IsNullOrEmpty(App.platform))
                 {
-                    Request.GetStoreConfig(storeId, "render").ContinueWith(t =>
+                    Apis.Request.GetStoreConfig(storeId, "render").ContinueWith(t =>
                     {
                         storeConfig[storeId] = t.Result;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Render.Log;
 using Render.Utils;
 
 namespace Render.Database

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using SimpleJSON;
-using Render.Managers;
 using Newtonsoft.Json.Linq;
 using Utils = Render.Utils;
 

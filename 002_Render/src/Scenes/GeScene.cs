@@ -5,7 +5,6 @@ using Render;
 using Render.Components;
 using Render.Components.GameObjects;
 using Render.Models;
-using Render.Models.Scenes.Jobs;
 using Render.Scenes;
 using Render.Scenes.Helpers;
 using Render.Scenes.Jobs;
@@ -60,7 +59,7 @@ namespace Render.Scenes
         public string exitTransitionSceneUuid;
         public bool stopAllPlugin = false;
         private JArray exitTransitionJobs;
-        protected GeSceneConfig sceneConfig = null;
+        protected GeSceneConfig sceneConfig = default;
         public GeSceneViewObject _sceneViewObj = null;
         protected JObject _nextParams = null;
         public bool isQuickAutoplay = false;

@@ -24,7 +24,7 @@ namespace Render.Utils
         /// nothing is found, dotted indices are retried in bracket form, for example "a.0.b"
         /// becomes "a[0].b".
         /// </summary>
-        public static JToken Get(JToken o, string path)
+        public static JToken Get(this JToken o, string path)
         {
             if (!String.IsNullOrEmpty(path) && !path.Contains(".") && !path.Contains("["))
             {
@@ -45,7 +45,7 @@ namespace Render.Utils
         /// Only replaces a token that already exists. If the path resolves to nothing, the call
         /// does nothing.
         /// </summary>
-        public static void Set(JToken o, string path, JToken value)
+        public static void Set(this JToken o, string path, JToken value)
         {
             var result = o.SelectToken(path);
             if (result == null)
@@ -61,7 +61,7 @@ namespace Render.Utils
         /// With a null source, a missing path or the wrong type, this returns a new detached empty
         /// array, never null. Adding to that array does not change o.
         /// </summary>
-        public static JArray JArrayGet(JToken o, string path)
+        public static JArray JArrayGet(this JToken o, string path = "")
         {
             JToken value = null;
             if (o != null)
@@ -80,7 +80,7 @@ namespace Render.Utils
         /// <summary>
         /// Only a real JSON boolean counts. The string "true" gives false.
         /// </summary>
-        public static bool BoolGet(JToken o, string path)
+        public static bool BoolGet(this JToken o, string path)
         {
             JToken value = null;
             if (o != null) value = Get(o, path);
@@ -92,7 +92,7 @@ namespace Render.Utils
             return false;
         }
 
-        public static JObject JObjectGet(JToken o, string path)
+        public static JObject JObjectGet(this JToken o, string path)
         {
             JToken value = null;
             if (o != null)
@@ -108,7 +108,7 @@ namespace Render.Utils
             return (JObject)value;
         }
 
-        public static float FloatGet(JToken o, string path)
+        public static float FloatGet(this JToken o, string path)
         {
             JToken value = null;
             if (o != null)

@@ -1,4 +1,3 @@
-using Unity.Profiling;
 
 namespace Render.Utils
 {

@@ -45,7 +45,7 @@ namespace Platform.Components {
     /// The listener is async void, so an exception from SetPage is not observed by the button.
     /// </summary>
     private async void ClickLisenter (string page) {
-      await Broadcast.Page.SetPage(page);
+      await Platform.Store.Broadcast.Page.SetPage(page);
     }
   }
 }

@@ -1,9 +1,6 @@
 using UnityEngine;
 using Newtonsoft.Json.Linq;
 using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
-using Render.Components.Base;
 using Render.Scenes.Lifecycle;
 
 namespace Render.Components.Effects

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Newtonsoft.Json.Linq;
 using DG.Tweening;
-using Render.Components.Base;
 using Render.Scenes.Lifecycle;
 using System;
 

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using Newtonsoft.Json.Linq;
-using Render.Components.Base;
 using Render.Scenes.Lifecycle;
 using UnityEngine;
 using UnityEngine.UI;

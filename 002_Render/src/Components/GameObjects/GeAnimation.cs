@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Render.Unit;
 using Render.Utils;
 using Render.Scenes;
 using Newtonsoft.Json.Linq;

@@ -9,6 +9,7 @@ using Render.View.ViewObjects;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using Color = UnityEngine.Color;
 
 namespace Render.Components.GameObjects {
     /// <summary>

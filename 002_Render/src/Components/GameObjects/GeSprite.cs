@@ -7,6 +7,7 @@ using Render.View;
 using Render.View.ViewObjects;
 using UnityEngine;
 using UnityEngine.UI;
+using Color = UnityEngine.Color;
 
 namespace Render.Components.GameObjects {
     /// <summary>

@@ -9,6 +9,7 @@ using Render.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Render.Utils;
+using Component = Render.Components.Component;
 
 namespace Render.Scenes.Helpers
 {
@@ -376,7 +377,7 @@ namespace Render.Scenes.Helpers
                  * 处理元素动效
                  */
                 JArray effects = job.JArrayGet("payload.effects");
-                GeAnimationClip anim = scene.PrepareElementEffects(targetElement, effects);
+                Animation anim = scene.PrepareElementEffects(targetElement, effects);
                 // When no clip comes back, nothing plays.
                 anim?.PlayAnim();
             }

@@ -174,12 +174,12 @@ namespace Render.View.Popup
 				string password = this.passwordInput.text;
 				this.Validate(username, password);
 
-				JObject user = await Request.FirebaseLogin(username, password, lang);
+				JObject user = await Apis.Request.FirebaseLogin(username, password, lang);
 				// A failure while recording credited play time must not block sign-in, so any
 				// exception from it is swallowed and the account is still stored.
 				try
 				{
-					Request.AddStorePlayTime(App.storeId, App.storeGamePackType);
+					Apis.Request.AddStorePlayTime(App.storeId, App.storeGamePackType);
 				}
 				catch
 				{
@@ -216,10 +216,10 @@ namespace Render.View.Popup
 				string password = this.passwordInput.text;
 				this.Validate(username, password);
 
-				JObject user = await Request.FirebaseSignin(username, password, lang, App.storeId);
+				JObject user = await Apis.Request.FirebaseSignin(username, password, lang, App.storeId);
 				try
 				{
-					Request.AddStorePlayTime(App.storeId, App.storeGamePackType);
+					Apis.Request.AddStorePlayTime(App.storeId, App.storeGamePackType);
 				}
 				catch
 				{
@@ -269,7 +269,7 @@ namespace Render.View.Popup
 					throw new Exception("errMsg/usernameInvalid");
 				}
 
-				await Request.FirebaseSendPasswordResetEmail(email, lang);
+				await Apis.Request.FirebaseSendPasswordResetEmail(email, lang);
 				if (this.currentGeScene != null)
 				{
 					this.currentGeScene.model.RunPluginJob.Invoke("message", new JObject
@@ -627,7 +627,7 @@ namespace Render.View.Popup
 				}
 			},
 			{
-				ELocaleType.ZH_HK,
+				ELocaleType.ZH_TW,
 				new Dictionary<string, string>()
 				{
 					{ "usernamePlaceholder", "點擊輸入郵箱" },

@@ -63,7 +63,7 @@ namespace Platform.Containers.My {
 
     public async void Play(string uuid) {
       LogLog.Debug($"Play {uuid}");
-      string cdnBaseUrl = (string)Main.config.GetValue ("cdnBaseUrl");
+      string cdnBaseUrl = (string)Platform.Store.Main.config.GetValue ("cdnBaseUrl");
 
       JObject PlatformAppJson = await Apps.GetBuiltGameData(uuid);
       JObject defaultBuiltGameParam = new JObject {

@@ -1,6 +1,5 @@
 using Render.Models;
 using Render.Utils;
-using Render.Helpers;
 using UnityEngine;
 using Newtonsoft.Json.Linq;
 using Render.Scenes.Helpers;

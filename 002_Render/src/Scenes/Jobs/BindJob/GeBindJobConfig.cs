@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using Render.Components;
-using Render.Events;
 using Render.Models;
 using Render.Utils;
 using Render.Scenes.Helpers;

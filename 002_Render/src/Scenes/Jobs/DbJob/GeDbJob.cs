@@ -1,7 +1,6 @@
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Render.Utils;
-using Render.Helpers;
 using Render.Models;
 
 namespace Render.Scenes.Jobs.DbJob

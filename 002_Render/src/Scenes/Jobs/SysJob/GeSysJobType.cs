@@ -20,5 +20,7 @@ namespace Render.Scenes.Jobs.SysJob
         Resolution = 10,
         InitDb  = 11,
         Exit    = 12,
+        EmptySave = 13,
+        EmptyCg = 14,
     }
 }

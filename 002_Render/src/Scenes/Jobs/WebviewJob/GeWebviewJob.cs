@@ -1,8 +1,6 @@
 using Newtonsoft.Json.Linq;
 using Render.Components;
-using Render.Components.Loaders;
 using Render.Models;
-using Render.Models.Views;
 using Render.Utils;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Render.Components.Loaders;
 using Render.Models;
 
 namespace Render.Scenes.Jobs.SysJob.Subjobs

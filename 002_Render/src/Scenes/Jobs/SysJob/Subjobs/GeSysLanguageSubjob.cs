@@ -1,6 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Render.Components.Loaders;
-using Render.Models.Routers;
 
 namespace Render.Scenes.Jobs.SysJob.Subjobs
 {

@@ -1,8 +1,8 @@
 using Newtonsoft.Json.Linq;
 using Render.Components;
 using Render.Components.GameObjects;
-using Render.Components.Loaders;
 using Render.Models;
+using Component = Render.Components.Component;
 
 namespace Render.Scenes.Jobs.SysJob.Subjobs
 {

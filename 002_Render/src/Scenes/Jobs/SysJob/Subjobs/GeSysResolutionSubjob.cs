@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using Render.Models;
-using Render.Models.Views;
 using Render.Utils;
 using UnityEngine;
 

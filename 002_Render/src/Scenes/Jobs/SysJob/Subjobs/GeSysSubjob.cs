@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Render.Models;
-using Render.Events;
 using UnityEngine;
 
 namespace Render.Scenes.Jobs.SysJob.Subjobs

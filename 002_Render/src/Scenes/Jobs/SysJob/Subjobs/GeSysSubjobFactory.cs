@@ -1,4 +1,3 @@
-using Render.Helpers;
 using System;
 using UnityEngine;
 
