@@ -1,0 +1,194 @@
+// Plain stand-in for the Unity engine: web requests done with HttpClient. When the environment variable
+// UNITY_STANDIN_SERVER is set (read per request), the request goes to that server with the URL's path and query kept.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace UnityEngine.Networking
+{
+    public class UnityWebRequest : IDisposable
+    {
+        public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST";
+        static readonly HttpClient client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
+        readonly Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        Dictionary<string, string> responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        volatile bool done;
+
+        public UnityWebRequest() { }
+        public UnityWebRequest(string url) : this(url, kHttpVerbGET) { }
+        public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
+        public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler) : this(url, method)
+        {
+            this.downloadHandler = downloadHandler;
+            this.uploadHandler = uploadHandler;
+        }
+
+        public static UnityWebRequest Get(string uri) => new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null);
+        public static UnityWebRequest Post(string uri, string postData) => new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(),
+            new UploadHandlerRaw(Encoding.UTF8.GetBytes(postData ?? "")) { contentType = "application/x-www-form-urlencoded" });
+
+        public string url { get; set; }
+        public Uri uri => new Uri(url);
+        public string method { get; set; }
+        public int timeout { get; set; }
+        public UploadHandler uploadHandler { get; set; }
+        public DownloadHandler downloadHandler { get; set; }
+        public bool isDone => done;
+        public bool isNetworkError { get; private set; }
+        public bool isHttpError { get; private set; }
+        public string error { get; private set; }
+        public long responseCode { get; private set; }
+        public float downloadProgress => done ? 1 : 0;
+        public ulong downloadedBytes { get; private set; }
+
+        public void SetRequestHeader(string name, string value) => headers[name] = value;
+        public string GetRequestHeader(string name) => headers.TryGetValue(name, out string v) ? v : null;
+        public string GetResponseHeader(string name) => responseHeaders.TryGetValue(name, out string v) ? v : null;
+        public Dictionary<string, string> GetResponseHeaders() => responseHeaders;
+        public void Dispose() { }
+        public void Abort() { }
+
+        public UnityWebRequestAsyncOperation SendWebRequest()
+        {
+            var op = new UnityWebRequestAsyncOperation { webRequest = this };
+            Task.Run(async () =>
+            {
+                try { await Send(); }
+                catch (Exception e)
+                {
+                    isNetworkError = true;
+                    error = e is OperationCanceledException ? "Request timeout" : e.GetBaseException().Message;
+                }
+                done = true;
+                op.isDone = true;
+                op.progress = 1;
+                Host.Post(op.Done);
+            });
+            return op;
+        }
+
+        async Task Send()
+        {
+            string target = url;
+            string server = Environment.GetEnvironmentVariable("UNITY_STANDIN_SERVER");
+            if (!string.IsNullOrEmpty(server)) target = server.TrimEnd('/') + new Uri(url).PathAndQuery;
+            var msg = new HttpRequestMessage(new HttpMethod(method), target);
+            if (uploadHandler != null)
+            {
+                msg.Content = new ByteArrayContent(uploadHandler.data ?? new byte[0]);
+                if (uploadHandler.contentType != null) msg.Content.Headers.TryAddWithoutValidation("Content-Type", uploadHandler.contentType);
+            }
+            foreach (var h in headers)
+            {
+                if (h.Key.StartsWith("Content-", StringComparison.OrdinalIgnoreCase))
+                {
+                    msg.Content ??= new ByteArrayContent(new byte[0]);
+                    msg.Content.Headers.Remove(h.Key);
+                    msg.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                }
+                else msg.Headers.TryAddWithoutValidation(h.Key, h.Value);
+            }
+            using var cts = timeout > 0 ? new CancellationTokenSource(TimeSpan.FromSeconds(timeout)) : new CancellationTokenSource();
+            using HttpResponseMessage res = await client.SendAsync(msg, cts.Token);
+            byte[] body = await res.Content.ReadAsByteArrayAsync(cts.Token);
+            responseCode = (long)res.StatusCode;
+            foreach (var h in res.Headers) responseHeaders[h.Key] = string.Join(", ", h.Value);
+            foreach (var h in res.Content.Headers) responseHeaders[h.Key] = string.Join(", ", h.Value);
+            downloadedBytes = (ulong)body.Length;
+            downloadHandler?.Receive(body, url);
+            if (responseCode >= 400)
+            {
+                isHttpError = true;
+                error = $"HTTP/1.1 {responseCode} {res.ReasonPhrase}";
+            }
+        }
+    }
+
+    public class UnityWebRequestAsyncOperation : AsyncOperation
+    {
+        public UnityWebRequest webRequest { get; internal set; }
+    }
+
+    public class UploadHandler : IDisposable
+    {
+        public byte[] data { get; protected set; }
+        public string contentType { get; set; }
+        public void Dispose() { }
+    }
+
+    public class UploadHandlerRaw : UploadHandler
+    {
+        public UploadHandlerRaw(byte[] data) { this.data = data; }
+    }
+
+    public class DownloadHandler : IDisposable
+    {
+        protected string source;
+        public byte[] data { get; private set; }
+        public string text => data == null ? null : Encoding.UTF8.GetString(data);
+        public bool isDone => data != null;
+        internal void Receive(byte[] body, string url) { source = url; data = body; }
+        public void Dispose() { }
+    }
+
+    public class DownloadHandlerBuffer : DownloadHandler { }
+
+    public class DownloadHandlerTexture : DownloadHandler
+    {
+        Texture2D tex;
+        public DownloadHandlerTexture() { }
+        public DownloadHandlerTexture(bool readable) { }
+        public Texture2D texture
+        {
+            get
+            {
+                if (tex == null && data != null)
+                {
+                    tex = new Texture2D(2, 2) { name = Path.GetFileNameWithoutExtension(new Uri(source).AbsolutePath) };
+                    tex.LoadImage(data);
+                }
+                return tex;
+            }
+        }
+        public static Texture2D GetContent(UnityWebRequest www) => Ok(www) ? (www.downloadHandler as DownloadHandlerTexture)?.texture : null;
+        internal static bool Ok(UnityWebRequest www) => www.isDone && !www.isNetworkError && !www.isHttpError;
+    }
+
+    public class DownloadHandlerAssetBundle : DownloadHandler
+    {
+        AssetBundle bundle;
+        public DownloadHandlerAssetBundle(string url, uint crc) { }
+        public AssetBundle assetBundle => bundle ??= data == null ? null : AssetBundle.LoadFromMemory(data, Path.GetFileNameWithoutExtension(new Uri(source).AbsolutePath));
+        public static AssetBundle GetContent(UnityWebRequest www) => DownloadHandlerTexture.Ok(www) ? (www.downloadHandler as DownloadHandlerAssetBundle)?.assetBundle : null;
+    }
+
+    public class DownloadHandlerAudioClip : DownloadHandler
+    {
+        AudioClip clip;
+        public DownloadHandlerAudioClip(string url, AudioType audioType) { }
+        public AudioClip audioClip => clip ??= data == null ? null : AudioClip.FromBytes(Path.GetFileNameWithoutExtension(new Uri(source).AbsolutePath), data);
+        public static AudioClip GetContent(UnityWebRequest www) => DownloadHandlerTexture.Ok(www) ? (www.downloadHandler as DownloadHandlerAudioClip)?.audioClip : null;
+    }
+
+    public static class UnityWebRequestTexture
+    {
+        public static UnityWebRequest GetTexture(string uri) => GetTexture(uri, false);
+        public static UnityWebRequest GetTexture(string uri, bool nonReadable) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(!nonReadable), null);
+    }
+
+    public static class UnityWebRequestAssetBundle
+    {
+        public static UnityWebRequest GetAssetBundle(string uri) => GetAssetBundle(uri, 0);
+        public static UnityWebRequest GetAssetBundle(string uri, uint crc) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc), null);
+        public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc) => GetAssetBundle(uri, crc);
+    }
+
+    public static class UnityWebRequestMultimedia
+    {
+        public static UnityWebRequest GetAudioClip(string uri, AudioType audioType) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAudioClip(uri, audioType), null);
+    }
+}

@@ -1,0 +1,51 @@
+// Plain stand-in for the Unity engine: scenes are builders registered by the host (Host.RegisterScene);
+// a load replaces the loaded scene's objects at the next frame.
+using System;
+using System.Linq;
+
+namespace UnityEngine.SceneManagement
+{
+    public struct Scene
+    {
+        internal sealed class Data
+        {
+            internal string name;
+            internal bool loaded = true;
+        }
+
+        internal readonly Data data;
+        internal Scene(Data data) { this.data = data; }
+        public string name => data?.name;
+        public bool isLoaded => data != null && data.loaded;
+        public bool IsValid() => isLoaded;
+        public GameObject[] GetRootGameObjects()
+        {
+            Data d = data;
+            return GameObject.all.Where(g => g.scene == d && g.transform.parent == null).ToArray();
+        }
+    }
+
+    public enum LoadSceneMode { Single, Additive }
+
+    public static class SceneManager
+    {
+        internal static Scene.Data active;
+        public static Scene GetActiveScene() => new Scene(active);
+        // Only the loaded scene answers; the name is matched ignoring case.
+        public static Scene GetSceneByName(string name) =>
+            active != null && active.loaded && string.Equals(active.name, name, StringComparison.OrdinalIgnoreCase) ? new Scene(active) : default;
+        public static bool SetActiveScene(Scene scene)
+        {
+            if (!scene.isLoaded) return false;
+            active = scene.data;
+            return true;
+        }
+        public static void LoadScene(string sceneName) => Host.RequestScene(sceneName, new AsyncOperation());
+        public static AsyncOperation LoadSceneAsync(string sceneName)
+        {
+            var op = new AsyncOperation { progress = 0.9f };
+            Host.RequestScene(sceneName, op);
+            return op;
+        }
+    }
+}
