@@ -20,6 +20,7 @@ namespace UnityEngine
         Color[] pixels;
         public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public static Texture2D whiteTexture { get; } = new Texture2D(4, 4) { name = "UnityWhite", pixels = Enumerable.Repeat(Color.white, 16).ToArray() };
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { this.format = format; }
 
         public Color[] GetPixels(int miplevel = 0) => (Color[])(pixels ?? new Color[width * height]).Clone();
