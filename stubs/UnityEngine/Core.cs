@@ -303,6 +303,7 @@ namespace UnityEngine
         internal MonoBehaviour owner;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal float resumeAt;
+        internal int frame;
         internal bool stopped;
     }
 

@@ -141,7 +141,7 @@ namespace UnityEngine
             foreach (Coroutine c in coroutines.ToArray())
             {
                 if (c.stopped || !Live(c.owner)) { coroutines.Remove(c); continue; }
-                if (Time.time >= c.resumeAt) Step(c);
+                if (Time.frameCount > c.frame && Time.time >= c.resumeAt) Step(c);
             }
             foreach (InvokeEntry e in invokes.ToArray())
             {
@@ -239,6 +239,7 @@ namespace UnityEngine
                 object y = c.stack.Peek().Current;
                 if (y is IEnumerator inner) { c.stack.Push(inner); continue; }
                 c.resumeAt = y is WaitForSeconds w ? Time.time + w.seconds : 0;
+                c.frame = Time.frameCount;
                 return;
             }
             c.stopped = true;
