@@ -189,6 +189,13 @@ namespace UnityEngine
 
         static bool Live(MonoBehaviour mb) => !mb.destroyed && mb.go != null && mb.go.scene != null && mb.go.activeInHierarchy;
 
+        internal static void Quit()
+        {
+            if (QuitRequested) return;
+            QuitRequested = true;
+            foreach (MonoBehaviour mb in behaviours.ToArray()) if (Live(mb)) Call(mb, "OnApplicationQuit");
+        }
+
         internal static void Register(MonoBehaviour mb)
         {
             behaviours.Add(mb);

@@ -36,9 +36,9 @@ namespace UnityEngine
         public static NetworkReachability internetReachability { get; internal set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static int targetFrameRate { get; set; } = -1;
         public static bool isPlaying => true;
-        public static void Quit() { Host.QuitRequested = true; Debug.Log("Application.Quit"); }
+        // Sends OnApplicationQuit to the live scripts and sets Host.QuitRequested; the host decides when to stop.
+        public static void Quit() { Debug.Log("Application.Quit"); Host.Quit(); }
         public static void OpenURL(string url) { Host.LastOpenedUrl = url; Console.WriteLine("OpenURL: " + url); }
-        internal static void RaiseLowMemory() => lowMemory?.Invoke();
         internal static void ClearEvents() => lowMemory = null;
     }
 
