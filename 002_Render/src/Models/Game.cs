@@ -52,8 +52,9 @@ namespace Render.Models
             Game.staticGameJson = this.gameJson;
             Game.renderConfig = new RenderConfig(Utils.JSON.JObjectGet(Game.staticGameJson, "app.meta.render"));
 
-            // Every entry of "scenes" must be an object, or the cast throws. The list keeps the
-            // unformatted scene objects.
+            // The scenes are formatted (defaults, templates, themes) before the list takes them.
+            // Every entry of "scenes" must be an object, or the cast throws.
+            FormatGameJson(this.gameJson);
             foreach (JObject scene in gameJson["scenes"])
             {
                 scenes.Add(scene);
