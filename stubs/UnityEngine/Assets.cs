@@ -144,19 +144,17 @@ namespace UnityEngine
     // isPlaying turns false once a non-looping clip's length has passed in game time.
     public class AudioSource : Behaviour
     {
-        bool playing;
+        bool playing, paused;
         float startedAt, offset;
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public float time => playing ? offset + Time.time - startedAt : offset;
         public bool isPlaying => playing && clip != null && (loop || time < clip.length);
-        public void Play() { if (!playing && clip != null && offset >= clip.length) offset = 0; startedAt = Time.time; playing = clip != null; }
-        public void Pause() { offset = time; playing = false; }
-        public void UnPause() => Play();
-        public void Stop() { playing = false; offset = 0; }
+        // From the beginning, or from where Pause() left it.
+        public void Play() { if (!paused) offset = 0; paused = false; startedAt = Time.time; playing = clip != null; }
+        public void Pause() { if (!playing) return; offset = time; playing = false; paused = true; }
+        public void Stop() { playing = paused = false; offset = 0; }
     }
 
     // A zip archive: entry names are asset paths; the extension decides the asset type.
@@ -166,7 +164,6 @@ namespace UnityEngine
         readonly List<Object> loaded = new List<Object>();
 
         public static AssetBundle LoadFromFile(string path) => File.Exists(path) ? LoadFromMemory(File.ReadAllBytes(path), Path.GetFileNameWithoutExtension(path)) : null;
-        public static AssetBundle LoadFromMemory(byte[] binary) => LoadFromMemory(binary, "");
         internal static AssetBundle LoadFromMemory(byte[] binary, string name)
         {
             try
@@ -189,8 +186,6 @@ namespace UnityEngine
             }
         }
 
-        public string[] GetAllAssetNames() => entries.Keys.ToArray();
-        public bool Contains(string name) => Entry(name) != null;
         string Entry(string name) => entries.ContainsKey(name) ? name : entries.Keys.FirstOrDefault(k =>
             string.Equals(Path.GetFileName(k), name, StringComparison.OrdinalIgnoreCase) ||
             string.Equals(Path.GetFileNameWithoutExtension(k), name, StringComparison.OrdinalIgnoreCase));

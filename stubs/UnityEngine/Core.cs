@@ -15,7 +15,6 @@ namespace UnityEngine
         internal bool destroyed;
 
         public virtual string name { get => _name; set => _name = value; }
-        public int GetInstanceID() => GetHashCode();
         public override string ToString() => $"{name} ({GetType().FullName})";
 
         static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed;
@@ -33,7 +32,6 @@ namespace UnityEngine
             else if (!Dead(o)) o.destroyed = true;
         }
         public static void DestroyImmediate(Object o) => Destroy(o);
-        public static void DontDestroyOnLoad(Object o) { }
 
         // Clones a prefab made by Host.RegisterPrefab by running its builder again in the active scene.
         public static Object Instantiate(Object original)
@@ -62,8 +60,6 @@ namespace UnityEngine
                         if (t.IsInstanceOfType(c) && !(c is Behaviour b && !b.enabled)) return c;
             return null;
         }
-        public static T[] FindObjectsOfType<T>() where T : Object =>
-            GameObject.all.Where(g => g.scene != null && g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().ToArray();
     }
 
     public class Component : Object
@@ -72,12 +68,8 @@ namespace UnityEngine
         public GameObject gameObject => go;
         public Transform transform => go?.transform;
         public override string name { get => go.name; set => go.name = value; }
-        public string tag { get; set; } = "Untagged";
         public T GetComponent<T>() => go.GetComponent<T>();
-        public Component GetComponent(System.Type t) => go.GetComponent(t);
         public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
-        public T[] GetComponentsInChildren<T>() => go.GetComponentsInChildren<T>();
-        public T[] GetComponents<T>() => go.GetComponents<T>();
         internal virtual bool NeedsRectTransform => false;
 
         internal void DestroyComponent()
@@ -115,9 +107,6 @@ namespace UnityEngine
         public Transform transform { get; internal set; }
         public bool activeSelf => _active;
         public bool activeInHierarchy => _active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public string tag { get; set; } = "Untagged";
-        public int layer { get; set; }
-        public GameObject gameObject => this;
 
         public void SetActive(bool value)
         {
@@ -155,7 +144,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(System.Type t) => components.FirstOrDefault(t.IsInstanceOfType);
-        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
         public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
@@ -168,12 +156,6 @@ namespace UnityEngine
             }
             Walk(this);
             return list.ToArray();
-        }
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.parent)
-                foreach (Component c in t.gameObject.components) if (c is T v) return v;
-            return default;
         }
 
         internal void DestroyTree()
@@ -190,7 +172,7 @@ namespace UnityEngine
         public static GameObject Find(string path) => Host.FindPath(path, false);
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform _parent;
         internal readonly List<Transform> children = new List<Transform>();
@@ -201,8 +183,6 @@ namespace UnityEngine
         public Transform parent { get => _parent; set => SetParent(value); }
         public int childCount => children.Count;
         public Transform GetChild(int i) => children[i];
-        public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
-        public Transform root => _parent == null ? this : _parent.root;
 
         internal void CopyFrom(Transform t)
         {
@@ -215,7 +195,6 @@ namespace UnityEngine
         public Vector3 localPosition { get => _localPosition; set { _localPosition = value; hasChanged = true; } }
         public Quaternion localRotation { get => _localRotation; set { _localRotation = value; hasChanged = true; } }
         public Vector3 localScale { get => _localScale; set { _localScale = value; hasChanged = true; } }
-        public Vector3 localEulerAngles { get => _localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         // World values: positions add up along the parents (parent rotation and scale are not applied).
         public Vector3 position
         {
@@ -228,13 +207,10 @@ namespace UnityEngine
             set => localRotation = _parent == null ? value : Inverse(_parent.rotation) * value;
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 lossyScale => _parent == null ? _localScale : Vector3.Scale(_parent.lossyScale, _localScale);
         static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
 
         public void SetPositionAndRotation(Vector3 p, Quaternion r) { position = p; rotation = r; }
         public void Rotate(Vector3 euler) => localRotation = _localRotation * Quaternion.Euler(euler);
-        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
-        public void Translate(Vector3 d) => localPosition = _localPosition + d;
 
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
@@ -250,11 +226,6 @@ namespace UnityEngine
             hasChanged = true;
             if (!wasActive && go.activeInHierarchy) Host.AwakeTree(go);
         }
-        public int GetSiblingIndex() => _parent == null ? 0 : _parent.children.IndexOf(this);
-        public void SetSiblingIndex(int i) { if (_parent == null) return; _parent.children.Remove(this); _parent.children.Insert(Math.Min(i, _parent.children.Count), this); }
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t._parent) if (t == p) return true; return false; }
 
         // Relative path; inactive children are included.
         public Transform Find(string path)
@@ -276,29 +247,20 @@ namespace UnityEngine
         // Anchors sit at the parent's centre, so anchoredPosition is the local position's x and y.
         public Vector2 anchoredPosition { get => localPosition; set => localPosition = new Vector3(value.x, value.y, localPosition.z); }
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
         public Rect rect => new Rect(-pivot.x * _sizeDelta.x, -pivot.y * _sizeDelta.y, _sizeDelta.x, _sizeDelta.y);
-        public void SetSizeWithCurrentAnchors(Axis axis, float size) => sizeDelta = axis == Axis.Horizontal ? new Vector2(size, _sizeDelta.y) : new Vector2(_sizeDelta.x, size);
-        public enum Axis { Horizontal, Vertical }
     }
 
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
 
-        public Coroutine StartCoroutine(IEnumerator routine) => Host.StartCoroutine(this, routine);
-        public void StopCoroutine(Coroutine c) { if (c != null) c.stopped = true; }
-        public void StopAllCoroutines() => Host.StopCoroutines(this);
         public void Invoke(string method, float time) => Host.AddInvoke(this, method, time, -1);
         public void InvokeRepeating(string method, float time, float repeatRate) => Host.AddInvoke(this, method, time, repeatRate);
         public void CancelInvoke() => Host.CancelInvoke(this, null);
         public void CancelInvoke(string method) => Host.CancelInvoke(this, method);
-        public bool IsInvoking(string method) => Host.IsInvoking(this, method);
-        public static void print(object message) => Debug.Log(message);
     }
 
-    public sealed class Coroutine
+    internal sealed class Coroutine
     {
         internal MonoBehaviour owner;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
@@ -307,18 +269,12 @@ namespace UnityEngine
         internal bool stopped;
     }
 
-    public class YieldInstruction { }
-    public class WaitForSeconds : YieldInstruction
+    public class WaitForSeconds
     {
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class WaitForEndOfFrame : YieldInstruction { }
 
     [AttributeUsage(AttributeTargets.Field)]
     public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
 }

@@ -36,7 +36,6 @@ namespace UnityEngine
 
         sealed class InvokeEntry { internal MonoBehaviour owner; internal string method; internal float at, rate; }
 
-        internal static readonly Stopwatch clock = Stopwatch.StartNew();
         internal static bool buildingPrefab;
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>(StringComparer.OrdinalIgnoreCase);
         static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -70,9 +69,8 @@ namespace UnityEngine
             Input.mousePosition = Vector3.zero;
             pending = default;
             SceneManager.active = new Scene.Data { name = "" };
-            Time.time = Time.deltaTime = Time.unscaledTime = Time.unscaledDeltaTime = 0;
+            Time.time = Time.deltaTime = Time.unscaledDeltaTime = 0;
             Time.frameCount = 0;
-            Time.timeScale = 1;
             Screen.SetResolution(1920, 1080, FullScreenMode.Windowed);
             Application.persistentDataPath = Folder(persistentDataPath);
             Application.streamingAssetsPath = Folder(streamingAssetsPath);
@@ -104,18 +102,14 @@ namespace UnityEngine
             pending = (name, op);
         }
 
-        internal static void Post(Action a) => context.Post(_ => a(), null);
-
         // ---- running
 
         public static void Frame()
         {
             if (SynchronizationContext.Current != context) SynchronizationContext.SetSynchronizationContext(context);
             Time.frameCount++;
-            Time.unscaledDeltaTime = FrameTime;
-            Time.unscaledTime += FrameTime;
-            Time.deltaTime = FrameTime * Time.timeScale;
-            Time.time += Time.deltaTime;
+            Time.unscaledDeltaTime = Time.deltaTime = FrameTime;
+            Time.time += FrameTime;
 
             if (pending.op != null && pending.op.allowSceneActivation)
             {
@@ -226,13 +220,12 @@ namespace UnityEngine
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        static void StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             var c = new Coroutine { owner = owner };
             c.stack.Push(routine);
             Step(c);
             if (c.stack.Count > 0) coroutines.Add(c);
-            return c;
         }
 
         static void Step(Coroutine c)
@@ -253,15 +246,9 @@ namespace UnityEngine
             coroutines.Remove(c);
         }
 
-        internal static void StopCoroutines(MonoBehaviour owner)
-        {
-            foreach (Coroutine c in coroutines) if (c.owner == owner) c.stopped = true;
-        }
-
         internal static void AddInvoke(MonoBehaviour owner, string method, float time, float rate) =>
             invokes.Add(new InvokeEntry { owner = owner, method = method, at = Time.time + time, rate = rate });
         internal static void CancelInvoke(MonoBehaviour owner, string method) => invokes.RemoveAll(e => e.owner == owner && (method == null || e.method == method));
-        internal static bool IsInvoking(MonoBehaviour owner, string method) => invokes.Any(e => e.owner == owner && e.method == method);
 
         // ---- input
 
@@ -324,17 +311,13 @@ namespace UnityEngine
         {
             if (go == null || go.scene == null || !go.activeInHierarchy || Blocked(go)) return false;
             if (EventSystem.current == null) new GameObject("EventSystem").AddComponent<EventSystem>();
-            var ev = new PointerEventData(EventSystem.current) { position = Input.mousePosition, clickCount = 1 };
+            var ev = new PointerEventData(EventSystem.current) { position = Input.mousePosition };
             bool hit = false;
             hit |= Send<IPointerDownHandler>(go, h => h.OnPointerDown(ev));
-            EventSystem.current.SetSelectedGameObject(Handler<ISelectHandler>(go)?.gameObject);
+            EventSystem.current.currentSelectedGameObject = Handler<Selectable>(go)?.gameObject;
             hit |= Send<IPointerUpHandler>(go, h => h.OnPointerUp(ev));
             Component click = Handler<IPointerClickHandler>(go);
-            if (click != null && (!(click is Selectable s) || s.IsInteractable()))
-            {
-                ev.pointerPress = click.gameObject;
-                hit |= Send<IPointerClickHandler>(go, h => h.OnPointerClick(ev));
-            }
+            if (click != null && (!(click is Selectable s) || s.IsInteractable())) hit |= Send<IPointerClickHandler>(go, h => h.OnPointerClick(ev));
             return hit;
         }
 

@@ -10,19 +10,17 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest : IDisposable
+    public class UnityWebRequest
     {
         public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST";
         static readonly HttpClient client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
         readonly Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        Dictionary<string, string> responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         volatile bool done;
 
-        public UnityWebRequest() { }
-        public UnityWebRequest(string url) : this(url, kHttpVerbGET) { }
-        public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
-        public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler) : this(url, method)
+        public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
         {
+            this.url = url;
+            this.method = method;
             this.downloadHandler = downloadHandler;
             this.uploadHandler = uploadHandler;
         }
@@ -32,7 +30,6 @@ namespace UnityEngine.Networking
             new UploadHandlerRaw(Encoding.UTF8.GetBytes(postData ?? "")) { contentType = "application/x-www-form-urlencoded" });
 
         public string url { get; set; }
-        public Uri uri => new Uri(url);
         public string method { get; set; }
         public int timeout { get; set; }
         public UploadHandler uploadHandler { get; set; }
@@ -42,19 +39,12 @@ namespace UnityEngine.Networking
         public bool isHttpError { get; private set; }
         public string error { get; private set; }
         public long responseCode { get; private set; }
-        public float downloadProgress => done ? 1 : 0;
-        public ulong downloadedBytes { get; private set; }
 
         public void SetRequestHeader(string name, string value) => headers[name] = value;
-        public string GetRequestHeader(string name) => headers.TryGetValue(name, out string v) ? v : null;
-        public string GetResponseHeader(string name) => responseHeaders.TryGetValue(name, out string v) ? v : null;
-        public Dictionary<string, string> GetResponseHeaders() => responseHeaders;
-        public void Dispose() { }
-        public void Abort() { }
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
-            var op = new UnityWebRequestAsyncOperation { webRequest = this };
+            var op = new UnityWebRequestAsyncOperation();
             Task.Run(async () =>
             {
                 try { await Send(); }
@@ -64,9 +54,7 @@ namespace UnityEngine.Networking
                     error = e is OperationCanceledException ? "Request timeout" : e.GetBaseException().Message;
                 }
                 done = true;
-                op.isDone = true;
-                op.progress = 1;
-                Host.Post(op.Done);
+                op.Done();
             });
             return op;
         }
@@ -96,9 +84,6 @@ namespace UnityEngine.Networking
             using HttpResponseMessage res = await client.SendAsync(msg, cts.Token);
             byte[] body = await res.Content.ReadAsByteArrayAsync(cts.Token);
             responseCode = (long)res.StatusCode;
-            foreach (var h in res.Headers) responseHeaders[h.Key] = string.Join(", ", h.Value);
-            foreach (var h in res.Content.Headers) responseHeaders[h.Key] = string.Join(", ", h.Value);
-            downloadedBytes = (ulong)body.Length;
             downloadHandler?.Receive(body, url);
             if (responseCode >= 400)
             {
@@ -108,16 +93,12 @@ namespace UnityEngine.Networking
         }
     }
 
-    public class UnityWebRequestAsyncOperation : AsyncOperation
-    {
-        public UnityWebRequest webRequest { get; internal set; }
-    }
+    public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
-    public class UploadHandler : IDisposable
+    public class UploadHandler
     {
         public byte[] data { get; protected set; }
         public string contentType { get; set; }
-        public void Dispose() { }
     }
 
     public class UploadHandlerRaw : UploadHandler
@@ -125,14 +106,12 @@ namespace UnityEngine.Networking
         public UploadHandlerRaw(byte[] data) { this.data = data; }
     }
 
-    public class DownloadHandler : IDisposable
+    public class DownloadHandler
     {
         protected string source;
         public byte[] data { get; private set; }
         public string text => data == null ? null : Encoding.UTF8.GetString(data);
-        public bool isDone => data != null;
         internal void Receive(byte[] body, string url) { source = url; data = body; }
-        public void Dispose() { }
     }
 
     public class DownloadHandlerBuffer : DownloadHandler { }
@@ -140,8 +119,6 @@ namespace UnityEngine.Networking
     public class DownloadHandlerTexture : DownloadHandler
     {
         Texture2D tex;
-        public DownloadHandlerTexture() { }
-        public DownloadHandlerTexture(bool readable) { }
         public Texture2D texture
         {
             get
@@ -177,7 +154,7 @@ namespace UnityEngine.Networking
     public static class UnityWebRequestTexture
     {
         public static UnityWebRequest GetTexture(string uri) => GetTexture(uri, false);
-        public static UnityWebRequest GetTexture(string uri, bool nonReadable) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(!nonReadable), null);
+        public static UnityWebRequest GetTexture(string uri, bool nonReadable) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(), null);
     }
 
     public static class UnityWebRequestAssetBundle

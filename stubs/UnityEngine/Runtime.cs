@@ -10,11 +10,8 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
-        public static float unscaledTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
-        public static float timeScale { get; set; } = 1;
         public static int frameCount { get; internal set; }
-        public static float realtimeSinceStartup => (float)Host.clock.Elapsed.TotalSeconds;
     }
 
     public static class Debug
@@ -22,7 +19,7 @@ namespace UnityEngine
         public static void Log(object message) => Console.WriteLine(message);
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.Error.WriteLine("Error: " + message);
-        public static void LogException(Exception e) => Console.Error.WriteLine("Exception: " + e);
+        internal static void LogException(Exception e) => Console.Error.WriteLine("Exception: " + e);
     }
 
     public static class Application
@@ -35,7 +32,6 @@ namespace UnityEngine
         public static string version => "1.0.0";
         public static NetworkReachability internetReachability { get; internal set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static int targetFrameRate { get; set; } = -1;
-        public static bool isPlaying => true;
         // Sends OnApplicationQuit to the live scripts and sets Host.QuitRequested; the host decides when to stop.
         public static void Quit() { Debug.Log("Application.Quit"); Host.Quit(); }
         public static void OpenURL(string url) { Host.LastOpenedUrl = url; Console.WriteLine("OpenURL: " + url); }
@@ -46,9 +42,7 @@ namespace UnityEngine
     {
         public static int width { get; internal set; } = 1920;
         public static int height { get; internal set; } = 1080;
-        public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.Windowed;
-        public static void SetResolution(int width, int height, FullScreenMode mode) { Screen.width = width; Screen.height = height; fullScreenMode = mode; }
-        public static void SetResolution(int width, int height, bool fullscreen) => SetResolution(width, height, fullscreen ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed);
+        public static void SetResolution(int width, int height, FullScreenMode mode) { Screen.width = width; Screen.height = height; }
     }
 
     public static class ScreenCapture
@@ -65,8 +59,6 @@ namespace UnityEngine
     {
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
         public static Vector3 mousePosition { get; internal set; }
-        public static bool anyKey => held.Count > 0;
-        public static bool anyKeyDown => down.Count > 0;
         public static bool GetKey(KeyCode k) => held.Contains(k);
         public static bool GetKeyDown(KeyCode k) => down.Contains(k);
         public static bool GetKeyUp(KeyCode k) => up.Contains(k);
@@ -86,11 +78,7 @@ namespace UnityEngine
         public static string GetString(string key) => GetString(key, "");
         public static string GetString(string key, string defaultValue) => Data.TryGetValue(key, out string v) ? v : defaultValue;
         public static void SetString(string key, string value) { Data[key] = value; Save(); }
-        public static int GetInt(string key, int defaultValue = 0) => int.TryParse(GetString(key, null), out int v) ? v : defaultValue;
-        public static void SetInt(string key, int value) => SetString(key, value.ToString());
-        public static bool HasKey(string key) => Data.ContainsKey(key);
         public static void DeleteKey(string key) { Data.Remove(key); Save(); }
-        public static void DeleteAll() { Data.Clear(); Save(); }
         public static void Save() => File.WriteAllText(FilePath, JsonSerializer.Serialize(Data));
     }
 
@@ -126,14 +114,12 @@ namespace UnityEngine
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation { isDone = true, progress = 1 };
     }
 
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         public bool isDone { get; internal set; }
         public float progress { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
-        public event Action<AsyncOperation> completed;
-        internal void Done() { isDone = true; progress = 1; completed?.Invoke(this); }
+        internal void Done() { isDone = true; progress = 1; }
     }
 
     public static class GUILayout
@@ -146,8 +132,6 @@ namespace UnityEngine
         public static void EndVertical() { }
         public static void FlexibleSpace() { }
         public static void Box(string text) { }
-        public static void Label(string text) { }
-        public static bool Button(string text) => false;
     }
 
     public sealed class Canvas : Behaviour

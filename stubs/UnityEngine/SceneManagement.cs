@@ -17,20 +17,11 @@ namespace UnityEngine.SceneManagement
         internal Scene(Data data) { this.data = data; }
         public string name => data?.name;
         public bool isLoaded => data != null && data.loaded;
-        public bool IsValid() => isLoaded;
-        public GameObject[] GetRootGameObjects()
-        {
-            Data d = data;
-            return GameObject.all.Where(g => g.scene == d && g.transform.parent == null).ToArray();
-        }
     }
-
-    public enum LoadSceneMode { Single, Additive }
 
     public static class SceneManager
     {
         internal static Scene.Data active;
-        public static Scene GetActiveScene() => new Scene(active);
         // Only the loaded scene answers; the name is matched ignoring case.
         public static Scene GetSceneByName(string name) =>
             active != null && active.loaded && string.Equals(active.name, name, StringComparison.OrdinalIgnoreCase) ? new Scene(active) : default;

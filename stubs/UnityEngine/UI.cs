@@ -12,22 +12,18 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
 
-    public abstract class UnityEventBase { }
-
-    public class UnityEvent : UnityEventBase
+    public class UnityEvent
     {
         readonly List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction call) => listeners.Add(call);
-        public void RemoveListener(UnityAction call) => listeners.Remove(call);
         public void RemoveAllListeners() => listeners.Clear();
         public void Invoke() { foreach (UnityAction a in listeners.ToArray()) a(); }
     }
 
-    public class UnityEvent<T0> : UnityEventBase
+    public class UnityEvent<T0>
     {
         readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) => listeners.Add(call);
-        public void RemoveListener(UnityAction<T0> call) => listeners.Remove(call);
         public void RemoveAllListeners() => listeners.Clear();
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg0); }
     }
@@ -46,34 +42,20 @@ namespace UnityEngine.EventSystems
         internal override bool NeedsRectTransform => false;
         public EventSystem() { if (_current == null) _current = this; }
         public static EventSystem current { get => _current == null ? null : _current; set => _current = value; }
-        public GameObject currentSelectedGameObject { get; private set; }
-        public void SetSelectedGameObject(GameObject selected) => currentSelectedGameObject = selected;
+        public GameObject currentSelectedGameObject { get; internal set; }
     }
 
-    public class BaseEventData
+    public class PointerEventData
     {
-        public BaseEventData(EventSystem eventSystem) { }
-        public GameObject selectedObject { get; set; }
-    }
-
-    public class PointerEventData : BaseEventData
-    {
-        public enum InputButton { Left, Right, Middle }
-        public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
+        public PointerEventData(EventSystem eventSystem) { }
         public Vector2 position { get; set; }
-        public InputButton button { get; set; }
-        public GameObject pointerPress { get; set; }
-        public GameObject pointerEnter { get; set; }
-        public int clickCount { get; set; }
     }
 
-    public interface IEventSystemHandler { }
-    public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }
-    public interface IPointerUpHandler : IEventSystemHandler { void OnPointerUp(PointerEventData eventData); }
-    public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
-    public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
-    public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
-    public interface ISelectHandler : IEventSystemHandler { void OnSelect(BaseEventData eventData); }
+    public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
+    public interface IPointerUpHandler { void OnPointerUp(PointerEventData eventData); }
+    public interface IPointerClickHandler { void OnPointerClick(PointerEventData eventData); }
+    public interface IPointerEnterHandler { void OnPointerEnter(PointerEventData eventData); }
+    public interface IPointerExitHandler { void OnPointerExit(PointerEventData eventData); }
 }
 
 namespace UnityEngine.UI
@@ -83,36 +65,23 @@ namespace UnityEngine.UI
         public virtual Color color { get; set; } = Color.white;
         public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => (RectTransform)transform;
-        public Canvas canvas => gameObject.GetComponentInParent<Canvas>();
-        public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { Color c = color; c.a = alpha; color = c; }
     }
 
-    public abstract class MaskableGraphic : Graphic
+    public class Image : Graphic
     {
-        public bool maskable { get; set; } = true;
-    }
-
-    public class Image : MaskableGraphic
-    {
-        public enum Type { Simple, Sliced, Tiled, Filled }
-        public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
         Sprite _override;
         public Sprite sprite { get; set; }
         public Sprite overrideSprite { get => _override ?? sprite; set => _override = value; }
-        public Type type { get; set; }
-        public FillMethod fillMethod { get; set; } = FillMethod.Radial360;
         public float fillAmount { get; set; } = 1;
-        public bool preserveAspect { get; set; }
-        public void SetNativeSize() { if (overrideSprite != null) rectTransform.sizeDelta = new Vector2(overrideSprite.rect.width, overrideSprite.rect.height); }
     }
 
-    public class RawImage : MaskableGraphic
+    public class RawImage : Graphic
     {
         public Texture texture { get; set; }
     }
 
     // Measured by a plain estimate: CJK characters are fontSize wide, others half of it; lines are 1.15 × fontSize × lineSpacing.
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         readonly TextGenerator generator = new TextGenerator();
         public virtual string text { get; set; } = "";
@@ -120,13 +89,10 @@ namespace UnityEngine.UI
         public int fontSize { get; set; } = 14;
         public FontStyle fontStyle { get; set; }
         public TextAnchor alignment { get; set; }
-        public HorizontalWrapMode horizontalOverflow { get; set; }
         public VerticalWrapMode verticalOverflow { get; set; }
         public float lineSpacing { get; set; } = 1;
-        public bool supportRichText { get; set; } = true;
-        public bool resizeTextForBestFit { get; set; }
 
-        string Plain => supportRichText ? Regex.Replace(text ?? "", "<[^<>]+>", "") : text ?? "";
+        string Plain => Regex.Replace(text ?? "", "<[^<>]+>", "");
         float CharWidth(char c) => c >= '\u2E80' ? fontSize : fontSize * 0.5f;
         float Width(string s) => s.Sum(CharWidth);
         int WrappedLines(string line, float max)
@@ -145,7 +111,7 @@ namespace UnityEngine.UI
         {
             string[] lines = Plain.Split('\n');
             float max = rectTransform.sizeDelta.x;
-            return horizontalOverflow == HorizontalWrapMode.Wrap && max > 0 ? lines.Sum(l => WrappedLines(l, max)) : lines.Length;
+            return max > 0 ? lines.Sum(l => WrappedLines(l, max)) : lines.Length;
         }
         public float preferredWidth => Plain.Split('\n').Max(Width);
         public float preferredHeight => LineCount() * fontSize * 1.15f * lineSpacing;
@@ -156,17 +122,15 @@ namespace UnityEngine.UI
     {
         public enum Mode { None = 0, Horizontal = 1, Vertical = 2, Automatic = 3, Explicit = 4 }
         public Mode mode { get; set; }
-        public static Navigation defaultNavigation => new Navigation { mode = Mode.Automatic };
     }
 
-    public class Selectable : UIBehaviour, ISelectHandler
+    public class Selectable : UIBehaviour
     {
         public enum Transition { None, ColorTint, SpriteSwap, Animation }
         public bool interactable { get; set; } = true;
         public Transition transition { get; set; } = Transition.ColorTint;
-        public Navigation navigation { get; set; } = Navigation.defaultNavigation;
-        public Graphic targetGraphic { get; set; }
-        public Image image { get => targetGraphic as Image; set => targetGraphic = value; }
+        public Navigation navigation { get; set; } = new Navigation { mode = Navigation.Mode.Automatic };
+        public Image image { get; set; }
         // interactable, and no CanvasGroup above turns interaction off.
         public bool IsInteractable()
         {
@@ -179,7 +143,6 @@ namespace UnityEngine.UI
             }
             return true;
         }
-        public void OnSelect(BaseEventData eventData) { }
     }
 
     public class Button : Selectable, IPointerClickHandler
@@ -191,37 +154,13 @@ namespace UnityEngine.UI
 
     public class InputField : Selectable
     {
-        public class OnChangeEvent : UnityEvent<string> { }
-        public class SubmitEvent : UnityEvent<string> { }
-        string _text = "";
-        public Text textComponent { get; set; }
-        public Graphic placeholder { get; set; }
-        public OnChangeEvent onValueChanged { get; set; } = new OnChangeEvent();
-        public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
-        public string text
-        {
-            get => _text;
-            set
-            {
-                _text = value ?? "";
-                if (textComponent != null) textComponent.text = _text;
-                onValueChanged.Invoke(_text);
-            }
-        }
+        public string text { get; set; } = "";
     }
 
     public class Slider : Selectable
     {
-        public class SliderEvent : UnityEvent<float> { }
         float _value;
-        public float minValue { get; set; }
-        public float maxValue { get; set; } = 1;
-        public SliderEvent onValueChanged { get; set; } = new SliderEvent();
-        public float value
-        {
-            get => _value;
-            set { float v = Mathf.Clamp(value, minValue, maxValue); if (v == _value) return; _value = v; onValueChanged.Invoke(v); }
-        }
+        public float value { get => _value; set => _value = Mathf.Clamp01(value); }
     }
 
     public class ScrollRect : UIBehaviour
@@ -231,14 +170,10 @@ namespace UnityEngine.UI
         public bool horizontal { get; set; } = true;
         public bool vertical { get; set; } = true;
         public float scrollSensitivity { get; set; } = 1;
-        public Vector2 normalizedPosition { get; set; }
         public ScrollRectEvent onValueChanged { get; set; } = new ScrollRectEvent();
     }
 
-    public class Mask : UIBehaviour
-    {
-        public bool showMaskGraphic { get; set; } = true;
-    }
+    public class Mask : UIBehaviour { }
 
     public abstract class BaseMeshEffect : UIBehaviour { }
 
@@ -246,7 +181,6 @@ namespace UnityEngine.UI
     {
         public Color effectColor { get; set; } = new Color(0, 0, 0, 0.5f);
         public Vector2 effectDistance { get; set; } = new Vector2(1, -1);
-        public bool useGraphicAlpha { get; set; } = true;
     }
 
     public class Outline : Shadow { }
