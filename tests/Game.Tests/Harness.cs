@@ -1,0 +1,89 @@
+// Test harness: one in-process StoreServer stand-in for the whole run, and per test a fresh Unity stand-in with the
+// scenes of examples/Player and the project's statics back at their start values.
+using System;
+using Newtonsoft.Json.Linq;
+using Player;
+using Render;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+    public static class Harness
+    {
+        static readonly Lazy<string> server = new Lazy<string>(() =>
+        {
+            var url = new StoreServer.Server().Start();
+            Environment.SetEnvironmentVariable("UNITY_STANDIN_SERVER", url);
+            return url;
+        });
+
+        public static string ServerUrl => server.Value;
+
+        public static void Reset(string platform = "")
+        {
+            _ = ServerUrl;
+            Host.Reset();
+            RenderScene.playing = false;
+            RenderScene.Init();
+            PlatformScene.renderAsyncOp = null;
+            App.gameJson = null;
+            App.options = null;
+            App.platform = "";
+            App.currentSceneUuid = "";
+            App.storeId = 0;
+            App.storeGamePackType = null;
+            App.audios.Clear();
+            Render.Request.resourceBaseUrl = null;
+            Render.Request.useBundle = false;
+            Render.Request.assetBundle = null;
+            Render.Database.LocalDb.Singleton.Delete("db");
+            Render.Database.LocalDb.Singleton.Delete("sys");
+            global::Platform.Store.Main.env = null;
+            global::Platform.Store.Main.config = new JObject();
+            global::Platform.Store.Store.list = null;
+            global::Platform.Store.PlatformApp.list = null;
+            global::Platform.Store.Broadcast.Page.Init();
+            global::Platform.Store.Broadcast.Popup.Init();
+            Scenes.platform = platform;
+            Scenes.Register();
+        }
+
+        public static void Platform()
+        {
+            SceneManager.LoadScene("Platform");
+            Until(() =>
+            {
+                var spawn = Find("MainCanvas/Body/tbody/Viewport/Content/SpawnPoint");
+                return global::Platform.Store.Store.list != null && spawn != null && spawn.transform.childCount == global::Platform.Store.Store.list.Count + 1;
+            });
+        }
+
+        public static App Play(JObject game, string resourceBaseUrl = null, AssetBundle bundle = null)
+        {
+            RenderScene.Init(new JObject { ["width"] = 1920, ["height"] = 1080, ["resourceBaseUrl"] = resourceBaseUrl }, game, bundle, true);
+            SceneManager.LoadScene("Render");
+            Until(() => RenderScene.app != null && Find("Loading") == null);
+            return RenderScene.app;
+        }
+
+        public static bool Until(Func<bool> condition, float maxRealSeconds = 10) => Host.RunUntil(condition, maxRealSeconds);
+
+        public static void Run(float seconds) => Host.Run(seconds);
+
+        public static GameObject Find(string path) => Host.FindPath(path);
+
+        public static string Text(string path)
+        {
+            var go = Find(path);
+            if (go == null) return null;
+            var text = go.GetComponent<Text>();
+            if (text == null && go.transform.Find("Text") != null) text = go.transform.Find("Text").GetComponent<Text>();
+            return text == null ? null : text.text;
+        }
+    }
+}
