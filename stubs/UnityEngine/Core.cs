@@ -24,8 +24,7 @@ namespace UnityEngine
         public override bool Equals(object o) => o is Object u ? this == u : o == null && destroyed;
         public override int GetHashCode() => base.GetHashCode();
 
-        public static void Destroy(Object o) => Destroy(o, 0);
-        public static void Destroy(Object o, float t)
+        public static void Destroy(Object o)
         {
             if (o is GameObject g) g.DestroyTree();
             else if (o is Component c && !(c is Transform)) c.DestroyComponent();
@@ -42,14 +41,7 @@ namespace UnityEngine
             clone.name = src.name + "(Clone)";
             return original is Component c ? clone.GetComponent(c.GetType()) : clone;
         }
-        public static Object Instantiate(Object original, Transform parent)
-        {
-            Object o = Instantiate(original);
-            ((o as GameObject)?.transform ?? ((Component)o).transform).SetParent(parent, false);
-            return o;
-        }
         public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
 
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
         public static Object FindObjectOfType(System.Type t)
@@ -94,14 +86,12 @@ namespace UnityEngine
         internal Func<GameObject> prefabBuild;
         bool _active = true;
 
-        public GameObject() : this("New Game Object") { }
-        public GameObject(string name, params System.Type[] components)
+        public GameObject(string name)
         {
             this.name = name;
             scene = Host.buildingPrefab ? null : SceneManager.active;
             all.Add(this);
             Attach(new Transform());
-            foreach (System.Type t in components) AddComponent(t);
         }
 
         public Transform transform { get; internal set; }
@@ -122,11 +112,10 @@ namespace UnityEngine
             else components.Add(c);
         }
 
-        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-        public Component AddComponent(System.Type t)
+        public T AddComponent<T>() where T : Component
         {
-            var c = (Component)Activator.CreateInstance(t, true);
-            if (c is RectTransform rt) { ReplaceTransform(rt); return rt; }
+            var c = (T)Activator.CreateInstance(typeof(T), true);
+            if (c is RectTransform rt) { ReplaceTransform(rt); return c; }
             if (c.NeedsRectTransform && !(transform is RectTransform)) ReplaceTransform(new RectTransform());
             Attach(c);
             if (c is MonoBehaviour mb) Host.Register(mb);
@@ -145,12 +134,12 @@ namespace UnityEngine
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(System.Type t) => components.FirstOrDefault(t.IsInstanceOfType);
         public T GetComponentInChildren<T>() => GetComponentsInChildren<T>().FirstOrDefault();
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false)
+        internal T[] GetComponentsInChildren<T>()
         {
             var list = new List<T>();
             void Walk(GameObject g)
             {
-                if (!includeInactive && !g.activeInHierarchy) return;
+                if (!g.activeInHierarchy) return;
                 list.AddRange(g.components.OfType<T>());
                 foreach (Transform c in g.transform.children) Walk(c.gameObject);
             }
@@ -215,7 +204,7 @@ namespace UnityEngine
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
         {
-            if (p == null) p = null;
+            if (p == null) p = null;   // a destroyed parent counts as none
             Vector3 world = position;
             bool wasActive = go.activeInHierarchy;
             _parent?.children.Remove(this);
@@ -254,9 +243,8 @@ namespace UnityEngine
     {
         internal bool awoken, started;
 
-        public void Invoke(string method, float time) => Host.AddInvoke(this, method, time, -1);
+        // The method runs by name (an IEnumerator method runs as a coroutine).
         public void InvokeRepeating(string method, float time, float repeatRate) => Host.AddInvoke(this, method, time, repeatRate);
-        public void CancelInvoke() => Host.CancelInvoke(this, null);
         public void CancelInvoke(string method) => Host.CancelInvoke(this, method);
     }
 

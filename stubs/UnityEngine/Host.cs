@@ -141,7 +141,7 @@ namespace UnityEngine
             {
                 if (e.owner.destroyed) { invokes.Remove(e); continue; }
                 if (Time.time < e.at) continue;
-                if (e.rate < 0) invokes.Remove(e); else e.at += Math.Max(e.rate, FrameTime);
+                e.at += Math.Max(e.rate, FrameTime);
                 Call(e.owner, e.method);
             }
 
@@ -248,7 +248,7 @@ namespace UnityEngine
 
         internal static void AddInvoke(MonoBehaviour owner, string method, float time, float rate) =>
             invokes.Add(new InvokeEntry { owner = owner, method = method, at = Time.time + time, rate = rate });
-        internal static void CancelInvoke(MonoBehaviour owner, string method) => invokes.RemoveAll(e => e.owner == owner && (method == null || e.method == method));
+        internal static void CancelInvoke(MonoBehaviour owner, string method) => invokes.RemoveAll(e => e.owner == owner && e.method == method);
 
         // ---- input
 
