@@ -15,7 +15,6 @@ namespace UnityEngine.Networking
         public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST";
         static readonly HttpClient client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
         readonly Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        volatile bool done;
 
         public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
         {
@@ -34,13 +33,13 @@ namespace UnityEngine.Networking
         public int timeout { get; set; }
         public UploadHandler uploadHandler { get; set; }
         public DownloadHandler downloadHandler { get; set; }
-        public bool isDone => done;
         public bool isNetworkError { get; private set; }
         public bool isHttpError { get; private set; }
         public string error { get; private set; }
         public long responseCode { get; private set; }
 
         public void SetRequestHeader(string name, string value) => headers[name] = value;
+        internal bool Ok => !isNetworkError && !isHttpError;
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
@@ -53,7 +52,6 @@ namespace UnityEngine.Networking
                     isNetworkError = true;
                     error = e is OperationCanceledException ? "Request timeout" : e.GetBaseException().Message;
                 }
-                done = true;
                 op.Done();
             });
             return op;
@@ -131,8 +129,7 @@ namespace UnityEngine.Networking
                 return tex;
             }
         }
-        public static Texture2D GetContent(UnityWebRequest www) => Ok(www) ? (www.downloadHandler as DownloadHandlerTexture)?.texture : null;
-        internal static bool Ok(UnityWebRequest www) => www.isDone && !www.isNetworkError && !www.isHttpError;
+        public static Texture2D GetContent(UnityWebRequest www) => www.Ok ? (www.downloadHandler as DownloadHandlerTexture)?.texture : null;
     }
 
     public class DownloadHandlerAssetBundle : DownloadHandler
@@ -140,7 +137,7 @@ namespace UnityEngine.Networking
         AssetBundle bundle;
         public DownloadHandlerAssetBundle(string url, uint crc) { }
         public AssetBundle assetBundle => bundle ??= data == null ? null : AssetBundle.LoadFromMemory(data, Path.GetFileNameWithoutExtension(new Uri(source).AbsolutePath));
-        public static AssetBundle GetContent(UnityWebRequest www) => DownloadHandlerTexture.Ok(www) ? (www.downloadHandler as DownloadHandlerAssetBundle)?.assetBundle : null;
+        public static AssetBundle GetContent(UnityWebRequest www) => www.Ok ? (www.downloadHandler as DownloadHandlerAssetBundle)?.assetBundle : null;
     }
 
     public class DownloadHandlerAudioClip : DownloadHandler
@@ -148,20 +145,17 @@ namespace UnityEngine.Networking
         AudioClip clip;
         public DownloadHandlerAudioClip(string url, AudioType audioType) { }
         public AudioClip audioClip => clip ??= data == null ? null : AudioClip.FromBytes(Path.GetFileNameWithoutExtension(new Uri(source).AbsolutePath), data);
-        public static AudioClip GetContent(UnityWebRequest www) => DownloadHandlerTexture.Ok(www) ? (www.downloadHandler as DownloadHandlerAudioClip)?.audioClip : null;
+        public static AudioClip GetContent(UnityWebRequest www) => www.Ok ? (www.downloadHandler as DownloadHandlerAudioClip)?.audioClip : null;
     }
 
     public static class UnityWebRequestTexture
     {
-        public static UnityWebRequest GetTexture(string uri) => GetTexture(uri, false);
-        public static UnityWebRequest GetTexture(string uri, bool nonReadable) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(), null);
+        public static UnityWebRequest GetTexture(string uri) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(), null);
     }
 
     public static class UnityWebRequestAssetBundle
     {
-        public static UnityWebRequest GetAssetBundle(string uri) => GetAssetBundle(uri, 0);
         public static UnityWebRequest GetAssetBundle(string uri, uint crc) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc), null);
-        public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc) => GetAssetBundle(uri, crc);
     }
 
     public static class UnityWebRequestMultimedia
