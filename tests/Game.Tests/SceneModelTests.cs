@@ -12,13 +12,13 @@ namespace Game.Tests
     {
         // ---- a small game.json builder (Newtonsoft reads unquoted names and single quotes)
 
-        public static JObject Game(string scenes, string extra = "")
+        public static JObject GameJson(string scenes, string extra = "")
         {
             return JObject.Parse("{app:{uuid:'model',default_lang:'en',meta:{t:[]}},plugins:[],components:[],cg:[],db:{score:1,trail:''},"
                 + extra + "scenes:[" + scenes + "]}");
         }
 
-        public static string Scene(string uuid, int seq, string body = "", string parent = null)
+        public static string SceneJson(string uuid, int seq, string body = "", string parent = null)
         {
             return "{uuid:'" + uuid + "',seq:" + seq + (parent == null ? "" : ",parent_uuid:'" + parent + "'") + (body == "" ? "" : "," + body) + "}";
         }
@@ -73,11 +73,11 @@ namespace Game.Tests
         [Fact]
         public void ScenesPlayInOrderThroughAFolderToTheEnd()
         {
-            Play(Game(Scene("s1", 0, Trail("s1") + "," + Next)
-                + "," + Scene("f", 1, "type:'folder'")
-                + "," + Scene("c0", 0, Trail("c0") + "," + Next, "f")
-                + "," + Scene("c1", 1, Trail("c1") + "," + Next, "f")
-                + "," + Scene("s2", 2, Trail("s2") + "," + Next)));
+            Play(GameJson(SceneJson("s1", 0, Trail("s1") + "," + Next)
+                + "," + SceneJson("f", 1, "type:'folder'")
+                + "," + SceneJson("c0", 0, Trail("c0") + "," + Next, "f")
+                + "," + SceneJson("c1", 1, Trail("c1") + "," + Next, "f")
+                + "," + SceneJson("s2", 2, Trail("s2") + "," + Next)));
 
             Assert.True(Harness.Until(() => (string)Db.Get("trail") == "s1,c0,c1,s2,"));
             Harness.Run(0.5f);
@@ -91,9 +91,9 @@ namespace Game.Tests
             var ifJob = "{type:'if',ifs:[{type:'all',conds:[{a:{from:'=${score}'},op:'>',b:{from:'1'}}],jobs:[" + DbJob("branch", "yes")
                 + "]}],else:{jobs:[" + DbJob("branch", "no") + "]}}";
             var jump = "before_create:[{type:'scene',for:'if',ifs:[{type:'oneOf',conds:[{a:{from:'$${branch}'},op:'=',b:{from:'yes'}}],to:'x'}],else:{to:'y'}}]";
-            Play(Game(Scene("s0", 0, "mounted:[" + ifJob + ",{type:'scene',for:'default'}]")
-                + "," + Scene("i", 1, "type:'if'," + jump)
-                + "," + Scene("y", 2) + "," + Scene("x", 3), "db:{score:2},"));
+            Play(GameJson(SceneJson("s0", 0, "mounted:[" + ifJob + ",{type:'scene',for:'default'}]")
+                + "," + SceneJson("i", 1, "type:'if'," + jump)
+                + "," + SceneJson("y", 2) + "," + SceneJson("x", 3), "db:{score:2},"));
 
             Assert.True(Harness.Until(() => App.currentSceneUuid == "x"));
             Assert.Equal("yes", (string)Db.Get("branch"));
@@ -102,7 +102,7 @@ namespace Game.Tests
         [Fact]
         public void DbJobValueShowsInTextAfterRerender()
         {
-            Play(Game(Scene("s1", 0, "elements:[" + Text("t1", "Score ${score}") + "],created_bind:["
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("t1", "Score ${score}") + "],created_bind:["
                 + Bind("t1", DbJob("score", "=${score}+1")) + "]")));
             Assert.True(Harness.Until(() => Shown("s1", "t1") == "Score 1"));
 
@@ -115,7 +115,7 @@ namespace Game.Tests
         {
             var props = "before_mount:[{type:'prop',to:'calc',from:{from:'=${score}*2'}},{type:'prop',to:'cmp',from:{from:'=${score}>2'}},"
                 + "{type:'prop',to:'cat',from:{from:'=\"Hi \"&\"${name}\"'}}]";
-            Play(Game(Scene("s1", 0, props + ",elements:[" + Text("t1", "${calc}|${cmp}|${cat}") + ","
+            Play(GameJson(SceneJson("s1", 0, props + ",elements:[" + Text("t1", "${calc}|${cmp}|${cat}") + ","
                 + Text("t2", "/getDbValueByPagination(names,1,2,1)") + "]"), "db:{score:3,name:'Ann',names:['x','y','z']},"));
 
             Assert.True(Harness.Until(() => Shown("s1", "t2") != null));
@@ -126,7 +126,7 @@ namespace Game.Tests
         [Fact]
         public void SaveLoadAndEmptySaveOfASlot()
         {
-            Play(Game(Scene("s1", 0, "elements:[" + Text("t1", "Score ${score}") + "," + Text("save", "save") + "," + Text("load", "load") + ","
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("t1", "Score ${score}") + "," + Text("save", "save") + "," + Text("load", "load") + ","
                 + Text("empty", "empty") + "],created_bind:[" + Bind("save", Sys("save") + "," + DbJob("score", "7")) + ","
                 + Bind("load", Sys("load")) + "," + Bind("empty", Sys("emptySave")) + "]")));
             Assert.True(Harness.Until(() => Shown("s1", "t1") == "Score 1"));
@@ -147,10 +147,10 @@ namespace Game.Tests
         [Fact]
         public void CgUnlockReplayAndEmptyCg()
         {
-            Play(Game(Scene("s1", 0, Trail("s1") + "," + Next)
-                + "," + Scene("f", 1, "type:'folder'")
-                + "," + Scene("c0", 0, Trail("c0") + "," + ClickNext, "f")
-                + "," + Scene("s2", 2, "elements:[" + Text("seen", "/cgImgVisible(1,1,1)") + "," + Text("replay", "replay") + ","
+            Play(GameJson(SceneJson("s1", 0, Trail("s1") + "," + Next)
+                + "," + SceneJson("f", 1, "type:'folder'")
+                + "," + SceneJson("c0", 0, Trail("c0") + "," + ClickNext, "f")
+                + "," + SceneJson("s2", 2, "elements:[" + Text("seen", "/cgImgVisible(1,1,1)") + "," + Text("replay", "replay") + ","
                     + Text("empty", "empty") + "],created_bind:[" + Bind("replay", Sys("cg")) + "," + Bind("empty", Sys("emptyCg")) + "]"),
                 "cg:[{uuid:'f'}],"));
             Assert.True(Harness.Until(() => App.currentSceneUuid == "c0"));
@@ -175,7 +175,7 @@ namespace Game.Tests
         [Fact]
         public void LanguageChangeRerendersTexts()
         {
-            Play(Game(Scene("s1", 0, "elements:[" + Text("t1", "Hello", ",t:[{lang:'fr',key:'text',value:'Bonjour'}]") + ","
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("t1", "Hello", ",t:[{lang:'fr',key:'text',value:'Bonjour'}]") + ","
                 + Text("t2", "${sys.env.language.1}") + "],created_bind:[{type:'bind',event:'click',element:'t1',jobs:[{type:'sys',command:'language',args:{code:'fr'}}]}]")));
             Assert.True(Harness.Until(() => Shown("s1", "t1") == "Hello"));
             Assert.Equal("en", Shown("s1", "t2"));
@@ -190,8 +190,8 @@ namespace Game.Tests
         [Fact]
         public void GameLogKeepsTitleAndContent()
         {
-            Play(Game(Scene("s1", 0, "elements:[" + Text("h", "Chapter ${score}", ",for:'title'") + "," + Text("c", "Once", ",for:'content'") + "]," + Next)
-                + "," + Scene("s2", 1, "elements:[" + Text("log", "/gameLogText(5,asc)") + "]")));
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("h", "Chapter ${score}", ",for:'title'") + "," + Text("c", "Once", ",for:'content'") + "]," + Next)
+                + "," + SceneJson("s2", 1, "elements:[" + Text("log", "/gameLogText(5,asc)") + "]")));
 
             Assert.True(Harness.Until(() => Shown("s2", "log") != null));
             Assert.Equal("Chapter 1\nOnce\n", Shown("s2", "log"));
@@ -201,7 +201,7 @@ namespace Game.Tests
         public void TemplatesAndThemes()
         {
             var extra = "templates:{tpl:{main:{elements:[" + Text("head", "Header") + "]}}},themes:{dark:{big:{style:{fontSize:40}}}},";
-            Play(Game(Scene("s1", 0, "template:'tpl',layout:'main',theme:'dark',elements:["
+            Play(GameJson(SceneJson("s1", 0, "template:'tpl',layout:'main',theme:'dark',elements:["
                 + "{_cid:'t1',type:'text',text:'Body',classes:['big'],style:{left:0,top:100,width:400,height:60}}],"
                 + "before_mount:[" + DbJob("kept", "yes") + ",{type:'db',to:'dropped',from:{from:'yes'},renderOnSceneType:'options'}]"), extra));
 
