@@ -1,0 +1,337 @@
+// The game player's jobs as RenderScene starts them: elements on screen, routing, jobs, effects and sys commands.
+using System.IO;
+using System.Net.Http;
+using Newtonsoft.Json.Linq;
+using Render;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class ViewTests
+    {
+        // The showcase game's CDN folder; "*.example" urls reach the StoreServer stand-in.
+        public const string Web = "https://cdn.gamestore.example/store/11111111-1111-4111-8111-111111111111/official_app/web";
+
+        /// <summary>A game.json: the given scenes (the first is the root entry), then extra top-level keys.</summary>
+        public static JObject Game(string scenes, string more = "")
+        {
+            return JObject.Parse("{app:{uuid:'test',default_lang:'en'},db:{},cg:[],plugins:[],components:[],scenes:[" + scenes + "]" + more + "}");
+        }
+
+        /// <summary>A scene of the given seq that advances on a click.</summary>
+        public static string Scene(string uuid, int seq, string body = "elements:[]")
+        {
+            return "{uuid:'" + uuid + "',seq:" + seq + ",type:'default',mounted:[{type:'scene',for:'default',event:'click'}]," + body + "}";
+        }
+
+        static T Get<T>(string path) where T : UnityEngine.Component => Harness.Find(path)?.GetComponent<T>();
+
+        static string El(string scene, string name) => "SceneCanvas/" + scene + "/Canvas/" + name;
+
+        static bool Shown(string scene) => Get<Canvas>("SceneCanvas/" + scene)?.enabled == true;
+
+        [Fact]
+        public void ImageElementsShowTheirSprites()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'bg',type:'bg',url:'images/bg-title.png',style:{left:0,top:0,width:0,height:0}},
+                {_cid:'pic',type:'img',url:'images/star.png',style:{left:10,top:10,width:80,height:80}},
+                {_cid:'b',type:'btn',url:'images/button.png',text:'Go',style:{left:10,top:200,width:300,height:60,fontSize:30,color:'#ffffff'}},
+                {_cid:'walk',type:'animation',url:'images/walk.png',config:{frameWidth:64,frameHeight:64},animation:{interval:50,repeat:-1},style:{left:500,top:10,width:128,height:128}}]")), Web);
+
+            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeAnimation:walk"))?.sprite != null && Get<Image>(El("s1", "GeButton:b"))?.sprite != null));
+            Image bg = Get<Image>(El("s1", "GeBackgroundImage:bg"));
+            Assert.Equal(32, bg.sprite.texture.width);
+            Assert.Equal(new Vector2(1920, 1080), bg.rectTransform.sizeDelta);
+            Assert.Equal(8, Get<Image>(El("s1", "GeSprite:pic")).sprite.texture.width);
+            Assert.Equal("Go", Harness.Text(El("s1", "GeButton:b") + "/GeText:ButtonText"));
+            Image walk = Get<Image>(El("s1", "GeAnimation:walk"));
+            var frames = new System.Collections.Generic.HashSet<float>();
+            Assert.True(Harness.Until(() => frames.Add(walk.sprite.rect.x) && frames.Count == 4));
+            Assert.Equal(64, walk.sprite.rect.height);
+        }
+
+        [Fact]
+        public void TextTypesOutWithTypeWriter()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[{_cid:'t',type:'text',text:'Hello world',style:{left:10,top:10,width:600,fontSize:30,color:'#ffffff'},
+                effects:[{type:'animate',for:'typeWriter',tweenConfig:{delay:50}}]}]")), Web);
+
+            string path = El("s1", "GeText:t");
+            Assert.True(Harness.Until(() => Harness.Text(path)?.Length > 0));
+            Assert.NotEqual("Hello world", Harness.Text(path));
+            Assert.True(Harness.Until(() => Harness.Text(path) == "Hello world"));
+        }
+
+        [Fact]
+        public void GroupAndComponentRenderTheirChildren()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'g',type:'group',style:{left:100,top:100}},
+                {_cid:'gi',type:'img',groupId:'g',url:'images/star.png',style:{left:100,top:100,width:50,height:50}},
+                {_cid:'c',type:'component',from:'card',params:{who:'Ann'},style:{left:0,top:0,width:400,height:200}}]"),
+                @",components:[{id:'card',meta:{editorConfig:{width:400,height:200}},props:{who:{default:'nobody'}},
+                    elements:[{_cid:'name',type:'text',text:'Hi ${who}',style:{left:0,top:0,width:300,fontSize:20}}]}]"), Web);
+
+            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeComponent:g/GeSprite:gi"))?.sprite != null));
+            Assert.True(Harness.Until(() => Harness.Text(El("s1", "GeComponent:c/GeText:name")) == "Hi Ann"));
+        }
+
+        [Fact]
+        public void AudioElementsPlayAtTheirVolume()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'m',type:'music',url:'audio/music.wav',autoplay:true,repeat:-1,volume:0.5},
+                {_cid:'s',type:'sound',url:'audio/click.wav',autoplay:true,repeat:-1},
+                {_cid:'v',type:'voice',url:'audio/voice.wav',autoplay:true,repeat:-1}]")), Web);
+
+            foreach (string name in new[] { "GeAudio:music-m", "GeAudio:sound-s", "GeAudio:voice-v" })
+            {
+                Assert.True(Harness.Until(() => Get<AudioSource>(name)?.isPlaying == true), name);
+            }
+            Assert.Equal(0.3f, Get<AudioSource>("GeAudio:music-m").volume, 3);
+        }
+
+        [Fact]
+        public void GameStartsFromBundle()
+        {
+            Harness.Reset();
+            string file = Path.Combine(Application.persistentDataPath, "windows.ab");
+            File.WriteAllBytes(file, new HttpClient().GetByteArrayAsync(Harness.ServerUrl + "/windows.ab").Result);
+            Harness.Play(null, null, AssetBundle.LoadFromFile(file));
+
+            Assert.Equal("Standalone Sample", Harness.Text(El("w-title", "GeText:w-name")));
+            Assert.Equal("bg-title", Get<Image>(El("w-title", "GeBackgroundImage:bg")).sprite.name);
+        }
+
+        [Fact]
+        public void GameStartsFromGameJsonOverTheWeb()
+        {
+            Harness.Reset();
+            string json = new HttpClient().GetStringAsync(Harness.ServerUrl + "/store/11111111-1111-4111-8111-111111111111/official_app/web/game.json").Result;
+            Harness.Play(JObject.Parse(json), Web);
+
+            Assert.True(Harness.Until(() => Get<Image>(El("title", "GeBackgroundImage:bg"))?.sprite?.name == "bg-title"));
+            Assert.Equal("Start", Harness.Text(El("title", "GeButton:start") + "/GeText:ButtonText"));
+        }
+
+        [Fact]
+        public void ClickAndSpaceReleaseAdvance()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0) + "," + Scene("s2", 1) + "," + Scene("s3", 2)));
+
+            Assert.True(Host.Click("SceneCanvas/s1"));
+            Assert.True(Harness.Until(() => Shown("s2")));
+            Harness.Run(0.2f);
+            Host.KeyDown(KeyCode.Space);
+            Host.Frame();
+            Host.KeyUp(KeyCode.Space);
+            Assert.True(Harness.Until(() => Shown("s3")));
+        }
+
+        [Fact]
+        public void LongPressFastForwards()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0) + "," + Scene("s2", 1) + "," + Scene("s3", 2)));
+
+            Host.MouseDown(0);
+            Assert.True(Harness.Until(() => Shown("s3")));
+            Assert.Equal("Fast-Forward", Harness.Text("LoadingView/LoadingCycle(Clone)/Tip"));
+            Host.MouseUp(0);
+        }
+
+        [Fact]
+        public void BindOnButtonRunsItsJobs()
+        {
+            Harness.Reset();
+            Harness.Play(Game(@"{uuid:'s1',seq:0,elements:[{_cid:'b',type:'btn',url:'images/button.png',text:'Next',style:{left:0,top:0,width:300,height:60}}],
+                created_bind:[{type:'bind',event:'click',element:'b',jobs:[{type:'scene',for:'to',to:'s3'}]}]}," + Scene("s2", 1) + "," + Scene("s3", 2)), Web);
+
+            Assert.True(Harness.Until(() => Harness.Find(El("s1", "GeButton:b"))?.GetComponent<Button>() != null));
+            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Harness.Until(() => Shown("s3")));
+            Assert.Null(Harness.Find("SceneCanvas/s2"));
+        }
+
+        [Fact]
+        public void ElementJobReplacesTextAndShowsInactiveElement()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'t',type:'text',text:'old',style:{left:0,top:0,width:300,fontSize:20}},
+                {_cid:'h',type:'text',text:'hidden',isActive:false,style:{left:0,top:50,width:300,fontSize:20}}],
+                mounted:[{type:'element',element:'t',action:'replace',payload:{text:'new'}},{type:'element',element:'h',payload:{isActive:true}},
+                    {type:'scene',for:'default',event:'click'}]")));
+
+            Assert.True(Harness.Until(() => Harness.Text(El("s1", "GeText:t")) == "new"));
+            Assert.True(Harness.Until(() => Harness.Text(El("s1", "GeText:h")) == "hidden"));
+        }
+
+        [Fact]
+        public void AudioJobStopsSound()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[{_cid:'s',type:'sound',url:'audio/click.wav',autoplay:true,repeat:-1},
+                {_cid:'b',type:'btn',url:'images/button.png',text:'Stop',style:{left:0,top:0,width:300,height:60}}],
+                created_bind:[{type:'bind',event:'click',element:'b',jobs:[{type:'audio',action:'stopList',payload:{stopList:['s']}}]}]")), Web);
+
+            Assert.True(Harness.Until(() => Get<AudioSource>("GeAudio:sound-s")?.isPlaying == true));
+            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Harness.Until(() => !Get<AudioSource>("GeAudio:sound-s").isPlaying));
+        }
+
+        [Fact]
+        public void PackJobRunsThePackedJobs()
+        {
+            Harness.Reset();
+            JObject game = Game(Scene("s1", 0, @"elements:[{_cid:'t',type:'text',text:'before',style:{left:0,top:0,width:300,fontSize:20}}],
+                mounted:[{type:'pack',key:'p'},{type:'scene',for:'default',event:'click'}]"));
+            game["app"]["packs"] = JArray.Parse("[{_cid:'p',type:'jobs',jobs:[{type:'element',element:'t',action:'replace',payload:{text:'packed'}}]}]");
+            Harness.Play(game);
+
+            Assert.True(Harness.Until(() => Harness.Text(El("s1", "GeText:t")) == "packed"));
+        }
+
+        [Fact]
+        public void PluginOpensAndClosesByJobAndEscapeTogglesMenu()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[{_cid:'b',type:'btn',url:'images/button.png',text:'Open',style:{left:0,top:0,width:300,height:60}}],
+                created_bind:[{type:'bind',event:'click',element:'b',jobs:[{type:'plugin',action:'open',to:'pl'}]}]"),
+                @",plugins:[{id:'pl',uuid:'pl',elements:[{_cid:'x',type:'btn',url:'images/button.png',text:'Close',style:{left:0,top:0,width:300,height:60}}],
+                    created_bind:[{type:'bind',event:'click',element:'x',jobs:[{type:'plugin',action:'close',to:'pl'}]}]},
+                    {id:'menu',uuid:'menu',elements:[]}]"), Web);
+
+            Assert.True(Harness.Until(() => Harness.Find(El("s1", "GeButton:b")) != null));
+            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Harness.Until(() => Shown("pl") && Harness.Find(El("pl", "GeButton:x")) != null));
+            Harness.Run(0.3f);
+            Assert.True(Host.Click(El("pl", "GeButton:x")));
+            Assert.True(Harness.Until(() => !Shown("pl")));
+
+            Host.KeyDown(KeyCode.Escape);
+            Host.Frame();
+            Host.KeyUp(KeyCode.Escape);
+            Assert.True(Harness.Until(() => Shown("menu")));
+            Host.KeyDown(KeyCode.Escape);
+            Host.Frame();
+            Host.KeyUp(KeyCode.Escape);
+            Assert.True(Harness.Until(() => !Shown("menu")));
+        }
+
+        [Fact]
+        public void SceneTransitionFadesOutAndIn()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, "elements:[],before_destroy:[{type:'sceneTransition',effects:[{type:'animate',for:'fadeOut',tweenConfig:{delay:0,duration:300}}]}]") + "," +
+                Scene("s2", 1, "elements:[],before_mount:[{type:'sceneTransition',effects:[{type:'animate',for:'fadeIn',tweenConfig:{delay:0,duration:300}}]}]")));
+            CanvasGroup s1 = Get<CanvasGroup>("SceneCanvas/s1");
+
+            float s1Min = 1, s2Min = 1;
+            Assert.True(Host.Click("SceneCanvas/s1"));
+            Assert.True(Harness.Until(() =>
+            {
+                s1Min = System.Math.Min(s1Min, s1.alpha);
+                CanvasGroup s2 = Get<CanvasGroup>("SceneCanvas/s2");
+                s2Min = System.Math.Min(s2Min, s2 == null ? 1 : s2.alpha);
+                return s2 != null && s2.alpha == 1 && !Shown("s1");
+            }));
+            Assert.True(s1Min < 0.1f);
+            Assert.True(s2Min < 0.1f);
+        }
+
+        [Fact]
+        public void MoveEffectEndsAtItsOffset()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'a',type:'text',text:'A',style:{left:100,top:100,width:50,fontSize:20},
+                    effects:[{type:'animate',for:'move',tweenConfig:{delay:0,duration:300,props:{x:200,y:50}}}]},
+                {_cid:'b',type:'text',text:'B',style:{left:100,top:100,width:50,fontSize:20}}]")));
+            RectTransform a = Get<RectTransform>(El("s1", "GeText:a")), b = Get<RectTransform>(El("s1", "GeText:b"));
+
+            Assert.True(Harness.Until(() => a.anchoredPosition.x - b.anchoredPosition.x == 200));
+            Harness.Run(0.5f);
+            Assert.Equal(200, a.anchoredPosition.x - b.anchoredPosition.x);
+            Assert.Equal(-50, a.anchoredPosition.y - b.anchoredPosition.y, 0);
+        }
+
+        [Fact]
+        public void SysVolumesAndResolution()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'m',type:'music',url:'audio/music.wav',autoplay:true,repeat:-1,volume:0.5},
+                {_cid:'s',type:'sound',url:'audio/click.wav',autoplay:true,repeat:-1,volume:1},
+                {_cid:'v',type:'voice',url:'audio/voice.wav',autoplay:true,repeat:-1,volume:1},
+                {_cid:'b',type:'btn',url:'images/button.png',text:'Apply',style:{left:0,top:0,width:300,height:60}}],
+                created_bind:[{type:'bind',event:'click',element:'b',jobs:[{type:'sys',command:'music',args:{volume:0.4}},
+                    {type:'sys',command:'sound',args:{volume:0.2}},{type:'sys',command:'voice',args:{volume:0.1}},
+                    {type:'sys',command:'resolution',args:{type:1,width:1280,height:720}}]}]")), Web);
+
+            Assert.True(Harness.Until(() => Get<AudioSource>("GeAudio:voice-v")?.isPlaying == true && Harness.Find(El("s1", "GeButton:b")) != null));
+            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Harness.Until(() => Screen.width == 1280));
+            Assert.Equal(720, Screen.height);
+            Assert.Equal(0.2f, Get<AudioSource>("GeAudio:music-m").volume, 3);
+            Assert.Equal(0.2f, Get<AudioSource>("GeAudio:sound-s").volume, 3);
+            Assert.Equal(0.1f, Get<AudioSource>("GeAudio:voice-v").volume, 3);
+        }
+
+        [Fact]
+        public void WebviewOpensItsTranslatedUrl()
+        {
+            Harness.Reset();
+            JObject game = Game(Scene("s1", 0, @"elements:[],mounted:[{type:'webview',openURL:'https://default.example',
+                t:[{lang:'zh-TW',key:'openURL',value:'https://tw.example'}]},{type:'scene',for:'default',event:'click'}]"));
+            game["app"]["default_lang"] = "zh-TW";
+            Harness.Play(game);
+
+            Assert.True(Harness.Until(() => Host.LastOpenedUrl == "https://tw.example"));
+        }
+
+        [Fact]
+        public void ExitJobCallsAppExit()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, "elements:[],mounted:[{type:'sys',command:'exit'}]")));
+
+            Assert.True(Harness.Until(() => !RenderScene.playing));
+            Assert.False(Host.QuitRequested);
+            Assert.True(Harness.Until(() => Harness.Find("PlatformScene") != null));
+        }
+
+        [Fact]
+        public void MissingAssetLeavesTheSceneRunning()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'gone',type:'img',url:'images/missing.png',style:{left:0,top:0,width:50,height:50}},
+                {_cid:'ok',type:'img',url:'images/star.png',style:{left:0,top:0,width:50,height:50}}]") + "," + Scene("s2", 1)), Web);
+
+            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeSprite:ok"))?.sprite != null));
+            Assert.Null(Get<Image>(El("s1", "GeSprite:gone")).sprite);
+            Assert.True(Host.Click("SceneCanvas/s1"));
+            Assert.True(Harness.Until(() => Shown("s2")));
+        }
+
+        [Fact]
+        public void AbsoluteUrlIsKeptBesideResourceBaseUrl()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[{_cid:'logo',type:'img',url:'https://cdn.gamestore.example/logo.png',style:{left:0,top:0,width:50,height:50}},
+                {_cid:'rel',type:'img',url:'/images/star.png',style:{left:0,top:0,width:50,height:50}}]")), Web + "/");
+
+            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeSprite:logo"))?.sprite?.name == "logo"));
+            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeSprite:rel"))?.sprite?.name == "star"));
+        }
+    }
+}
