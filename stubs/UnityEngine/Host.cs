@@ -311,7 +311,7 @@ namespace UnityEngine
         {
             if (go == null || go.scene == null || !go.activeInHierarchy || Blocked(go)) return false;
             if (EventSystem.current == null) new GameObject("EventSystem").AddComponent<EventSystem>();
-            var ev = new PointerEventData(EventSystem.current) { position = Input.mousePosition };
+            var ev = new PointerEventData(EventSystem.current);
             bool hit = false;
             hit |= Send<IPointerDownHandler>(go, h => h.OnPointerDown(ev));
             EventSystem.current.currentSelectedGameObject = Handler<Selectable>(go)?.gameObject;

@@ -1,6 +1,5 @@
 // Plain stand-in for the Unity engine: UI components, events and the event system as plain state.
 // Text is measured by a plain estimate; nothing is drawn. Clicks come from Host.Click.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -48,7 +47,6 @@ namespace UnityEngine.EventSystems
     public class PointerEventData
     {
         public PointerEventData(EventSystem eventSystem) { }
-        public Vector2 position { get; set; }
     }
 
     public interface IPointerDownHandler { void OnPointerDown(PointerEventData eventData); }
