@@ -38,7 +38,7 @@ namespace Player
             var clock = Stopwatch.StartNew();
             double resumeAt = 0, nextFrame = 0;
             Action atResume = null;
-            while (true)
+            while (!Host.QuitRequested)
             {
                 if (clock.Elapsed.TotalSeconds >= resumeAt)
                 {
@@ -46,7 +46,7 @@ namespace Player
                     atResume = null;
                     try
                     {
-                        if (lines.TryTake(out var line) && !Command(line.Trim(), clock.Elapsed.TotalSeconds, ref resumeAt, ref atResume)) break;
+                        if (lines.TryTake(out var line)) Command(line.Trim(), clock.Elapsed.TotalSeconds, ref resumeAt, ref atResume);
                     }
                     catch (FormatException e) { Console.WriteLine(e.Message); }
                 }
@@ -58,7 +58,7 @@ namespace Player
             server.Stop();
         }
 
-        static bool Command(string line, double now, ref double resumeAt, ref Action atResume)
+        static void Command(string line, double now, ref double resumeAt, ref Action atResume)
         {
             var parts = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
             var name = parts.Length > 0 ? parts[0] : "";
@@ -68,7 +68,7 @@ namespace Player
             switch (name)
             {
                 case "": break;
-                case "quit": return false;
+                case "quit": Application.Quit(); break;
                 case "show": Console.Write(Host.Show()); break;
                 case "click":
                     if (!Host.Click(rest)) Console.WriteLine("nothing to click at " + rest);
@@ -99,7 +99,6 @@ namespace Player
                     Console.WriteLine("commands: click PATH | type PATH TEXT | key NAME | hold NAME SECONDS | wait SECONDS | show | quit");
                     break;
             }
-            return true;
         }
     }
 }

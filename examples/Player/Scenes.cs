@@ -110,6 +110,7 @@ namespace Player
             var cycle = new GameObject("LoadingCycle").AddComponent<LoadingCycle>();
             cycle.UImg_Mask = Add<Image>("UImg_Mask", cycle);
             Label("Tip", cycle, "");
+            cycle.gameObject.SetActive(false); // shown by SetFill while a long press lasts
             return cycle.gameObject;
         }
 
