@@ -56,7 +56,7 @@ namespace Game.Tests
             Harness.Reset();
             Db.Install(JObject.Parse("{player:{name:'Ann'}}"), true);
             Db.Set("sys.env.music.1", 0.25f);
-            Assert.Equal(0.25f, (float)Db.Get("sys.env.music.1"));
+            Assert.Equal("0.25", (string)Db.Get("sys.env.music.1"));
             Assert.Equal(1920, (int)Db.Get("sys.env.resolutionWidth.1"));
 
             Db.InstallCg(JArray.Parse("[{uuid:'f'},{uuid:'g'}]"));
