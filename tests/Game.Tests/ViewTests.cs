@@ -1,4 +1,5 @@
 // The game player's jobs as RenderScene starts them: elements on screen, routing, jobs, effects and sys commands.
+using System;
 using System.IO;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
@@ -30,6 +31,13 @@ namespace Game.Tests
 
         static string El(string scene, string name) => "SceneCanvas/" + scene + "/Canvas/" + name;
 
+        /// <summary>Clicks once the scene's mounted and bind jobs have had time to run.</summary>
+        static bool Click(string path)
+        {
+            Harness.Run(0.2f);
+            return Host.Click(path);
+        }
+
         static bool Shown(string scene) => Get<Canvas>("SceneCanvas/" + scene)?.enabled == true;
 
         [Fact]
@@ -42,7 +50,7 @@ namespace Game.Tests
                 {_cid:'b',type:'btn',url:'images/button.png',text:'Go',style:{left:10,top:200,width:300,height:60,fontSize:30,color:'#ffffff'}},
                 {_cid:'walk',type:'animation',url:'images/walk.png',config:{frameWidth:64,frameHeight:64},animation:{interval:50,repeat:-1},style:{left:500,top:10,width:128,height:128}}]")), Web);
 
-            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeAnimation:walk"))?.sprite != null && Get<Image>(El("s1", "GeButton:b"))?.sprite != null));
+            Assert.True(Harness.Until(() => Array.TrueForAll(new[] { "GeBackgroundImage:bg", "GeSprite:pic", "GeButton:b", "GeAnimation:walk" }, n => Get<Image>(El("s1", n))?.sprite != null)));
             Image bg = Get<Image>(El("s1", "GeBackgroundImage:bg"));
             Assert.Equal(32, bg.sprite.texture.width);
             Assert.Equal(new Vector2(1920, 1080), bg.rectTransform.sizeDelta);
@@ -106,7 +114,7 @@ namespace Game.Tests
             File.WriteAllBytes(file, new HttpClient().GetByteArrayAsync(Harness.ServerUrl + "/windows.ab").Result);
             Harness.Play(null, null, AssetBundle.LoadFromFile(file));
 
-            Assert.Equal("Standalone Sample", Harness.Text(El("w-title", "GeText:w-name")));
+            Assert.True(Harness.Until(() => Harness.Text(El("w-title", "GeText:w-name")) == "Standalone Sample"));
             Assert.Equal("bg-title", Get<Image>(El("w-title", "GeBackgroundImage:bg")).sprite.name);
         }
 
@@ -127,7 +135,7 @@ namespace Game.Tests
             Harness.Reset();
             Harness.Play(Game(Scene("s1", 0) + "," + Scene("s2", 1) + "," + Scene("s3", 2)));
 
-            Assert.True(Host.Click("SceneCanvas/s1"));
+            Assert.True(Click("SceneCanvas/s1"));
             Assert.True(Harness.Until(() => Shown("s2")));
             Harness.Run(0.2f);
             Host.KeyDown(KeyCode.Space);
@@ -155,8 +163,7 @@ namespace Game.Tests
             Harness.Play(Game(@"{uuid:'s1',seq:0,elements:[{_cid:'b',type:'btn',url:'images/button.png',text:'Next',style:{left:0,top:0,width:300,height:60}}],
                 created_bind:[{type:'bind',event:'click',element:'b',jobs:[{type:'scene',for:'to',to:'s3'}]}]}," + Scene("s2", 1) + "," + Scene("s3", 2)), Web);
 
-            Assert.True(Harness.Until(() => Harness.Find(El("s1", "GeButton:b"))?.GetComponent<Button>() != null));
-            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Click(El("s1", "GeButton:b")));
             Assert.True(Harness.Until(() => Shown("s3")));
             Assert.Null(Harness.Find("SceneCanvas/s2"));
         }
@@ -184,7 +191,7 @@ namespace Game.Tests
                 created_bind:[{type:'bind',event:'click',element:'b',jobs:[{type:'audio',action:'stopList',payload:{stopList:['s']}}]}]")), Web);
 
             Assert.True(Harness.Until(() => Get<AudioSource>("GeAudio:sound-s")?.isPlaying == true));
-            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Click(El("s1", "GeButton:b")));
             Assert.True(Harness.Until(() => !Get<AudioSource>("GeAudio:sound-s").isPlaying));
         }
 
@@ -210,11 +217,9 @@ namespace Game.Tests
                     created_bind:[{type:'bind',event:'click',element:'x',jobs:[{type:'plugin',action:'close',to:'pl'}]}]},
                     {id:'menu',uuid:'menu',elements:[]}]"), Web);
 
-            Assert.True(Harness.Until(() => Harness.Find(El("s1", "GeButton:b")) != null));
-            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Click(El("s1", "GeButton:b")));
             Assert.True(Harness.Until(() => Shown("pl") && Harness.Find(El("pl", "GeButton:x")) != null));
-            Harness.Run(0.3f);
-            Assert.True(Host.Click(El("pl", "GeButton:x")));
+            Assert.True(Click(El("pl", "GeButton:x")));
             Assert.True(Harness.Until(() => !Shown("pl")));
 
             Host.KeyDown(KeyCode.Escape);
@@ -236,7 +241,7 @@ namespace Game.Tests
             CanvasGroup s1 = Get<CanvasGroup>("SceneCanvas/s1");
 
             float s1Min = 1, s2Min = 1;
-            Assert.True(Host.Click("SceneCanvas/s1"));
+            Assert.True(Click("SceneCanvas/s1"));
             Assert.True(Harness.Until(() =>
             {
                 s1Min = System.Math.Min(s1Min, s1.alpha);
@@ -278,7 +283,7 @@ namespace Game.Tests
                     {type:'sys',command:'resolution',args:{type:1,width:1280,height:720}}]}]")), Web);
 
             Assert.True(Harness.Until(() => Get<AudioSource>("GeAudio:voice-v")?.isPlaying == true && Harness.Find(El("s1", "GeButton:b")) != null));
-            Assert.True(Host.Click(El("s1", "GeButton:b")));
+            Assert.True(Click(El("s1", "GeButton:b")));
             Assert.True(Harness.Until(() => Screen.width == 1280));
             Assert.Equal(720, Screen.height);
             Assert.Equal(0.2f, Get<AudioSource>("GeAudio:music-m").volume, 3);
@@ -319,7 +324,7 @@ namespace Game.Tests
 
             Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeSprite:ok"))?.sprite != null));
             Assert.Null(Get<Image>(El("s1", "GeSprite:gone")).sprite);
-            Assert.True(Host.Click("SceneCanvas/s1"));
+            Assert.True(Click("SceneCanvas/s1"));
             Assert.True(Harness.Until(() => Shown("s2")));
         }
 
