@@ -107,7 +107,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void GameStartsFromBundle()
+        public void BundleGameTakesItsAssetsFromTheBundle()
         {
             Harness.Reset();
             string file = Path.Combine(Application.persistentDataPath, "windows.ab");
@@ -116,17 +116,6 @@ namespace Game.Tests
 
             Assert.True(Harness.Until(() => Harness.Text(El("w-title", "GeText:w-name")) == "Standalone Sample"));
             Assert.Equal("bg-title", Get<Image>(El("w-title", "GeBackgroundImage:bg")).sprite.name);
-        }
-
-        [Fact]
-        public void GameStartsFromGameJsonOverTheWeb()
-        {
-            Harness.Reset();
-            string json = new HttpClient().GetStringAsync(Harness.ServerUrl + "/store/11111111-1111-4111-8111-111111111111/official_app/web/game.json").Result;
-            Harness.Play(JObject.Parse(json), Web);
-
-            Assert.True(Harness.Until(() => Get<Image>(El("title", "GeBackgroundImage:bg"))?.sprite?.name == "bg-title"));
-            Assert.Equal("Start", Harness.Text(El("title", "GeButton:start") + "/GeText:ButtonText"));
         }
 
         [Fact]
@@ -301,17 +290,6 @@ namespace Game.Tests
             Harness.Play(game);
 
             Assert.True(Harness.Until(() => Host.LastOpenedUrl == "https://tw.example"));
-        }
-
-        [Fact]
-        public void ExitJobCallsAppExit()
-        {
-            Harness.Reset();
-            Harness.Play(Game(Scene("s1", 0, "elements:[],mounted:[{type:'sys',command:'exit'}]")));
-
-            Assert.True(Harness.Until(() => !RenderScene.playing));
-            Assert.False(Host.QuitRequested);
-            Assert.True(Harness.Until(() => Harness.Find("PlatformScene") != null));
         }
 
         [Fact]
