@@ -13,8 +13,9 @@ namespace Platform {
   /// </summary>
   public static class Request {
     public static async Task<JObject> Post(string url, JObject body) {
-      var request = UnityWebRequest.Post(url, body.ToString());
-      request.uploadHandler = new UploadHandlerRaw(Encoding.UTF8.GetBytes(body.ToString()));
+      var json = body.ToString();
+      var request = UnityWebRequest.Post(url, json);
+      request.uploadHandler = new UploadHandlerRaw(Encoding.UTF8.GetBytes(json));
       request.SetRequestHeader("Content-Type", "application/json");
       request.SetRequestHeader("Accept", "application/json");
       var token = PlayerPrefs.GetString("token");
