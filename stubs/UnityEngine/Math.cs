@@ -101,6 +101,21 @@ namespace UnityEngine
         public override string ToString() => string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height);
     }
 
+    // A bundle version: kept as the text it was parsed from.
+    public struct Hash128
+    {
+        string text;
+        public static Hash128 Parse(string hashString) => new Hash128 { text = hashString };
+        public override string ToString() => text;
+    }
+
+    public struct CachedAssetBundle
+    {
+        public string name;
+        public Hash128 hash;
+        public CachedAssetBundle(string name, Hash128 hash) { this.name = name; this.hash = hash; }
+    }
+
     public static class Mathf
     {
         public const float Deg2Rad = MathF.PI / 180, Rad2Deg = 180 / MathF.PI;

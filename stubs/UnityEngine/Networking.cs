@@ -1,5 +1,7 @@
 // Plain stand-in for the Unity engine: web requests done with HttpClient. When the environment variable
 // UNITY_STANDIN_SERVER is set (read per request), the request goes to that server with the URL's path and query kept.
+// A bundle requested with a name and hash is kept under persistentDataPath/UnityCache/NAME/HASH and loaded from there
+// the next time, without a web request.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -59,6 +61,13 @@ namespace UnityEngine.Networking
 
         async Task Send()
         {
+            string cached = (downloadHandler as DownloadHandlerAssetBundle)?.cachePath;
+            if (cached != null && File.Exists(cached))
+            {
+                responseCode = 200;
+                downloadHandler.Receive(File.ReadAllBytes(cached), url);
+                return;
+            }
             string target = url;
             string server = Environment.GetEnvironmentVariable("UNITY_STANDIN_SERVER");
             if (!string.IsNullOrEmpty(server)) target = server.TrimEnd('/') + new Uri(url).PathAndQuery;
@@ -87,6 +96,11 @@ namespace UnityEngine.Networking
             {
                 isHttpError = true;
                 error = $"HTTP/1.1 {responseCode} {res.ReasonPhrase}";
+            }
+            else if (cached != null)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(cached));
+                File.WriteAllBytes(cached, body);
             }
         }
     }
@@ -135,7 +149,9 @@ namespace UnityEngine.Networking
     public class DownloadHandlerAssetBundle : DownloadHandler
     {
         AssetBundle bundle;
-        public DownloadHandlerAssetBundle(string url, uint crc) { }
+        internal readonly string cachePath;
+        public DownloadHandlerAssetBundle(string url, CachedAssetBundle cachedBundle, uint crc) =>
+            cachePath = Path.Combine(Application.persistentDataPath, "UnityCache", cachedBundle.name, cachedBundle.hash.ToString());
         public AssetBundle assetBundle => bundle ??= data == null ? null : AssetBundle.LoadFromMemory(data, Path.GetFileNameWithoutExtension(new Uri(source).AbsolutePath));
         public static AssetBundle GetContent(UnityWebRequest www) => www.Ok ? (www.downloadHandler as DownloadHandlerAssetBundle)?.assetBundle : null;
     }
@@ -155,7 +171,8 @@ namespace UnityEngine.Networking
 
     public static class UnityWebRequestAssetBundle
     {
-        public static UnityWebRequest GetAssetBundle(string uri, uint crc) => new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc), null);
+        public static UnityWebRequest GetAssetBundle(string uri, CachedAssetBundle cachedBundle, uint crc) =>
+            new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, cachedBundle, crc), null);
     }
 
     public static class UnityWebRequestMultimedia

@@ -31,7 +31,8 @@ namespace Platform {
     }
 
     public static async Task<AssetBundle> GetAssetBundle(string url, JObject opts) {
-      var request = UnityWebRequestAssetBundle.GetAssetBundle(url, Convert.ToUInt32((string)opts["crc"]));
+      var request = UnityWebRequestAssetBundle.GetAssetBundle(url,
+        new CachedAssetBundle((string)opts["uuid"], Hash128.Parse((string)opts["hash"])), Convert.ToUInt32((string)opts["crc"]));
       return await Send(request) ? DownloadHandlerAssetBundle.GetContent(request) : null;
     }
 

@@ -44,13 +44,14 @@ namespace Render.Database
         
         /// <summary>
         /// Must run before any read or write, or files are resolved against the unqualified
-        /// persistent-data path and cache entries loaded earlier stay in memory.
+        /// persistent-data path. Starts a fresh cache, so nothing of an earlier game stays in memory.
         /// </summary>
         public static void Init(JObject option)
         {
             option = option ?? new JObject();
             string uuid = (string)option["uuid"];
             Singleton. baseSavePath = $"{Application.persistentDataPath}/{uuid}";
+            Singleton._cacheDb = new CacheDb();
         }
 
         public static JObject Get(string filename)

@@ -51,7 +51,8 @@ namespace Render.Models
         }
 
         /// <summary>
-        /// A sys row that is missing is created with its id; a variable that is missing is added.
+        /// A sys row that is missing is created with its id; a variable that is missing is added to
+        /// its parent object (a top-level name to the variables).
         /// </summary>
         public static void Set(string path, JToken value)
         {
@@ -63,9 +64,10 @@ namespace Render.Models
                 return;
             }
             var db = LocalDb.Get("db");
+            var dot = path.LastIndexOf('.');
             if (JSON.Get(db, path) == null)
             {
-                db[path] = value;
+                (dot < 0 ? db : JSON.Get(db, path.Substring(0, dot)) as JObject)?[path.Substring(dot + 1)] = value;
             }
             else
             {

@@ -245,12 +245,15 @@ namespace Render.Scenes
                 // Clears the snapshot before this scene sets its own during BeforeMount.
                 Db.SetCurrentSnapshot("");
             }
-            // Plugin scenes start their lifecycle 10 ms later, on the main thread.
+            // Plugin scenes start their lifecycle 10 ms later, on the main thread, unless destroyed by then.
             if (_type.Equals("plugin"))
             {
                 DelayExecute(10, () =>
                 {
-                    Lifecycle();
+                    if (!isDestroyed)
+                    {
+                        Lifecycle();
+                    }
                 });
             }
             else

@@ -7,7 +7,7 @@ namespace Render.View
 {
     /// <summary>
     /// Pool of view objects, one stack per type: Get hands out a prepared one (a new GameObject when
-    /// the stack is empty), Recycle resets and hides it and puts it back. Objects destroyed with
+    /// the stack is empty), Recycle resets, hides and detaches it and puts it back. Objects destroyed with
     /// their scene compare equal to null and are skipped.
     /// </summary>
     public static class ViewObjectManager
@@ -36,6 +36,7 @@ namespace Render.View
         {
             viewObject.ResetView();
             viewObject.SetVisible(false);
+            viewObject.transform.SetParent(null, false);
             if (!pools.TryGetValue(viewObject.GetType(), out Stack<ViewObject> pool))
             {
                 pools[viewObject.GetType()] = pool = new Stack<ViewObject>();

@@ -341,7 +341,6 @@ namespace Render.Scenes.Helpers
                      * 为什么会找不到呢，元素没有被创建吗？应该会被提前创建
                      */
                     targetElement = addGameObject(newConfig);
-                    elements.AddElement(targetElement);
                 }
 
                 if (targetElement == null)

@@ -6,7 +6,8 @@ namespace Render.Scenes.Jobs.SysJob.Subjobs
     {
         public override void Execute(GeScene scene)
         {
-            // Passes an empty payload to the scene's Exit handler.
+            // Stops further scene events, then passes an empty payload to the scene's Exit handler.
+            scene.stopAllEvents = true;
             scene.model.Exit.Invoke(new JObject());
         }
     }
