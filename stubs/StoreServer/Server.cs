@@ -1,6 +1,7 @@
 // Plain stand-in for the store's GraphQL API and CDN: POST /graphql answers each operation, chosen by its
 // root field, from data/store.json and the request's variables (users signed up here live in memory only);
-// GET serves the files of the data folder by path, and "<name>.ab" as a zip of data/bundles/<name>/.
+// GET serves the files of the data folder by path, and "<path>.ab" as a bundle of the folder data/<path>/ (a zip whose
+// entries are under Assets/AssetBundleResources/).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +22,11 @@ namespace StoreServer
         private readonly string dataDir;
         private readonly JObject data;
         private readonly Dictionary<string, JObject> tokens = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, JObject> playTimes = new Dictionary<string, JObject>();
         private HttpListener listener;
+
+        /// <summary>Raised with the path of each request, before it is answered.</summary>
+        public event Action<string> Requested;
 
         public Server(string dataDir = null)
         {
@@ -60,10 +65,17 @@ namespace StoreServer
             listener?.Close();
         }
 
-        public byte[] Bundle(string name)
+        public byte[] Bundle(string folder)
         {
+            var dir = Path.Combine(dataDir, folder);
             var stream = new MemoryStream();
-            ZipFile.CreateFromDirectory(Path.Combine(dataDir, "bundles", name), stream);
+            using (var zip = new ZipArchive(stream, ZipArchiveMode.Create, true))
+            {
+                foreach (var file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+                {
+                    zip.CreateEntryFromFile(file, "Assets/AssetBundleResources/" + Path.GetRelativePath(dir, file).Replace('\\', '/'));
+                }
+            }
             return stream.ToArray();
         }
 
@@ -73,6 +85,7 @@ namespace StoreServer
             try
             {
                 var path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath);
+                Requested?.Invoke(path);
                 byte[] body;
                 if (context.Request.HttpMethod == "POST" && path.EndsWith("/graphql"))
                 {
@@ -82,9 +95,9 @@ namespace StoreServer
                         auth?.Replace("Bearer ", "")).ToString());
                     response.ContentType = "application/json";
                 }
-                else if (path.EndsWith(".ab") && Directory.Exists(Path.Combine(dataDir, "bundles", Path.GetFileNameWithoutExtension(path))))
+                else if (path.EndsWith(".ab") && Directory.Exists(Path.Combine(dataDir, path.TrimStart('/')[..^3])))
                 {
-                    body = Bundle(Path.GetFileNameWithoutExtension(path));
+                    body = Bundle(path.TrimStart('/')[..^3]);
                 }
                 else if (File.Exists(Path.Combine(dataDir, path.TrimStart('/'))))
                 {
@@ -117,19 +130,13 @@ namespace StoreServer
                 {
                     case "findStore":
                         var types = vars["type"]?.Values<int>().ToList();
-                        var ids = vars["id"]?.Values<int>().ToList();
-                        var stores = data["stores"].Children<JObject>()
-                            .Where(s => (types == null || types.Contains((int)s["type"])) && (ids == null || ids.Contains((int)s["id"])));
-                        answer = List(stores);
+                        answer = List(data["stores"].Children<JObject>().Where(s => types == null || types.Contains((int)s["type"])));
                         break;
                     case "findStoreAssetBundleUrl":
                         answer = new JArray(vars["id"].Select(id => data["storeBundles"][(string)id] ?? new JObject()));
                         break;
                     case "findPlatformApp":
                         answer = List(data["platformApps"].Children<JObject>().Where(a => (int)a["platform_id"] == (int)vars["platform_id"]));
-                        break;
-                    case "findPlatformAppAbUrl":
-                        answer = new JArray(data["platformAppBundles"][(string)vars["uuid"]] ?? new JObject());
                         break;
                     case "firebaseLogin":
                         if (user == null) return Error("EMAIL_NOT_FOUND");
@@ -153,10 +160,13 @@ namespace StoreServer
                     case "getStoreConfig":
                         var config = data["storeConfigs"][(string)vars["id"]];
                         if (config == null) return Error("STORE_NOT_FOUND");
-                        answer = vars["path"] == null || vars["path"].Type == JTokenType.Null ? config : config[(string)vars["path"]];
+                        answer = config[(string)vars["path"]];
                         break;
                     case "addStorePlayTime":
-                        answer = new JObject { ["uuid"] = Guid.NewGuid().ToString() };
+                        if (!data["stores"].Any(s => (int)s["id"] == (int)vars["store_id"])) return Error("STORE_NOT_FOUND");
+                        var playTime = new JObject { ["uuid"] = Guid.NewGuid().ToString() };
+                        playTimes[(string)playTime["uuid"]] = vars;
+                        answer = playTime;
                         break;
                     default:
                         return Error("UNKNOWN_OPERATION " + field);

@@ -15,19 +15,21 @@ namespace Game.Tests
 {
     public static class Harness
     {
+        public static readonly StoreServer.Server Server = new StoreServer.Server();
         static readonly Lazy<string> server = new Lazy<string>(() =>
         {
-            var url = new StoreServer.Server().Start();
+            var url = Server.Start();
             Environment.SetEnvironmentVariable("UNITY_STANDIN_SERVER", url);
             return url;
         });
 
         public static string ServerUrl => server.Value;
 
-        public static void Reset(string platform = "")
+        /// <summary>A fresh start; with keepData, a new run on the same persistent data.</summary>
+        public static void Reset(string platform = "", bool keepData = false)
         {
             _ = ServerUrl;
-            Host.Reset();
+            Host.Reset(keepData ? Application.persistentDataPath : null);
             RenderScene.playing = false;
             RenderScene.Init();
             PlatformScene.renderAsyncOp = null;

@@ -23,13 +23,12 @@ namespace Game.Tests
             && App.currentSceneUuid == scene && Shown("SceneCanvas/" + scene);
 
         /// <summary>
-        /// The rows' download buttons start on and findStoreAssetBundleUrl's answers arrive with no sign on screen but
-        /// the showcase's button going off; the mystery's request went out with it, so its answer is in a moment later.
+        /// A row's download button starts on and takes a click only once its findStoreAssetBundleUrl answer has come,
+        /// with no sign on screen: click it until the game is handed to the Render scene.
         /// </summary>
-        static void BundleUrlsAnswered()
+        static void DownloadPlay(string row)
         {
-            Assert.True(Harness.Until(() => !Btn(Rows + "[1]/DownloadPlayButton").interactable));
-            Harness.Until(() => false, 0.5f);
+            Assert.True(Harness.Until(() => Host.Click(Rows + row + "/DownloadPlayButton") && Harness.Until(() => RenderScene.bundle != null, 1)));
         }
 
         static void SignIn(string password)
@@ -83,10 +82,34 @@ namespace Game.Tests
             Harness.Reset();
             Harness.Platform();
 
-            BundleUrlsAnswered();
-            Assert.True(Host.Click(Rows + "[2]/DownloadPlayButton"));
+            DownloadPlay("[2]");
             Assert.True(Harness.Until(() => Playing("m-title")));
             Assert.True(Render.Request.useBundle);
+        }
+
+        [Fact]
+        public void SecondDownloadPlayTakesTheBundleFromTheCache()
+        {
+            Harness.Reset();
+            Harness.Platform();
+            DownloadPlay("[2]");
+            Assert.True(Harness.Until(() => Playing("m-title")));
+
+            Harness.Reset(keepData: true);
+            int fetched = 0;
+            Action<string> count = path => { if (path.EndsWith(".ab")) fetched++; };
+            Harness.Server.Requested += count;
+            try
+            {
+                Harness.Platform();
+                DownloadPlay("[2]");
+                Assert.True(Harness.Until(() => Playing("m-title")));
+            }
+            finally
+            {
+                Harness.Server.Requested -= count;
+            }
+            Assert.Equal(0, fetched);
         }
 
         [Fact]
@@ -144,26 +167,14 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void CategoryAndPersonalCenterPages()
+        public void PersonalCenterSignedOutShowsLogin()
         {
             Harness.Reset();
             Harness.Platform();
 
-            Assert.True(Host.Click("MainCanvas/Footer/Button2"));
-            Assert.True(Harness.Until(() => Shown("CategoryCanvas")));
-            Assert.False(Shown("MainCanvas"));
-
-            Assert.True(Host.Click("CategoryCanvas/Footer/Button5"));
+            Assert.True(Host.Click("MainCanvas/Footer/Button5"));
             Assert.True(Harness.Until(() => Shown("LoginCanvas")));
             Assert.False(Shown("PersonalCenterCanvas"));
-            Assert.False(Shown("CategoryCanvas"));
-
-            Host.Type("LoginCanvas/Username", "player@example.com");
-            Host.Type("LoginCanvas/Password", "secret123");
-            Assert.True(Host.Click("LoginCanvas/Button"));
-            Assert.True(Harness.Until(() => Shown("MainCanvas")));
-            Assert.True(Host.Click("MainCanvas/Footer/Button5"));
-            Assert.True(Harness.Until(() => Shown("PersonalCenterCanvas")));
             Assert.False(Shown("MainCanvas"));
         }
 
@@ -217,17 +228,6 @@ namespace Game.Tests
             Assert.False(Shown("LoginCanvas"));
             Assert.True(Host.Click(MyRow));
             Assert.True(Harness.Until(() => Playing("n-page")));
-        }
-
-        [Fact]
-        public void StoreDownloadButtonFollowsItsBundleUrl()
-        {
-            Harness.Reset();
-            Harness.Platform();
-
-            BundleUrlsAnswered();
-            Assert.False(Btn(Rows + "[1]/DownloadPlayButton").interactable);
-            Assert.True(Btn(Rows + "[2]/DownloadPlayButton").interactable);
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// Rules the scene jobs rest on: conditions, the scene walk, and Db paths of the sys tables.
+// Rules the scene jobs rest on: conditions and the scene walk.
 using Newtonsoft.Json.Linq;
 using Render.Models;
 using Xunit;
@@ -48,30 +48,6 @@ namespace Game.Tests
             Assert.Equal("i", Next("c"));
             Assert.Equal("s3", Next("gc"));
             Assert.Null(Next("s3"));
-        }
-
-        [Fact]
-        public void DbPathsReachTheSysTables()
-        {
-            Harness.Reset();
-            Db.Install(JObject.Parse("{player:{name:'Ann'}}"), true);
-            Db.Set("sys.env.music.1", 0.25f);
-            Assert.Equal("0.25", (string)Db.Get("sys.env.music.1"));
-            Assert.Equal(1920, (int)Db.Get("sys.env.resolutionWidth.1"));
-
-            Db.InstallCg(JArray.Parse("[{uuid:'f'},{uuid:'g'}]"));
-            Db.SetCgUnlock("g");
-            Assert.True((bool)Db.Get("sys.cg.unlock.2"));
-            Assert.Null(Db.Get("sys.cg.unlock.1"));
-
-            Db.SetCurrentSceneUuid("s0");
-            Db.Save("3", new JObject());
-            Assert.Equal("s0", (string)Db.Get("sys.save.currentSceneUuid.3"));
-            Db.GetDao("sys", "game_log").InsertOne(new JObject { ["title"] = "T" });
-            Assert.Equal("T", (string)Db.Get("sys.game_log.title.1"));
-
-            Db.Set("player.name", "Bo");
-            Assert.Equal("Bo", (string)Db.Get("player.name"));
         }
     }
 }

@@ -111,6 +111,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void NewNestedVariableIsSetOnItsParent()
+        {
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("t1", "Name ${player.name}") + "],created_bind:["
+                + Bind("t1", DbJob("player.name", "Bo")) + "]"), "db:{player:{}},"));
+            Harness.Run(0.3f);
+
+            Click("s1", "t1");
+            Assert.True(Harness.Until(() => Shown("s1", "t1") == "Name Bo"));
+        }
+
+        [Fact]
+        public void WatchedTextFollowsADbJob()
+        {
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("t1", "none") + "],watch:[{type:'element',element:'t1',action:'replace',"
+                + "payload:{text:'Item ${items.1}'}}],mounted:[" + DbJob("items.1", "b2") + "]"), "db:{items:['a','b']},"));
+
+            Assert.True(Harness.Until(() => Shown("s1", "t1") == "Item b2"));
+        }
+
+        [Fact]
         public void TypeStringTemplates()
         {
             var props = "before_mount:[{type:'prop',to:'calc',from:{from:'=${score}*2'}},{type:'prop',to:'cmp',from:{from:'=${score}>2'}},"
@@ -142,6 +162,52 @@ namespace Game.Tests
             Harness.Run(0.3f);
             Click("s1", "empty");
             Assert.Null(Db.HasSaveKey("1"));
+        }
+
+        [Fact]
+        public void InitDbPutsBackTheVariablesAndReloadStartsAgain()
+        {
+            Play(GameJson(SceneJson("s1", 0, ClickNext) + "," + SceneJson("s2", 1, "elements:[" + Text("add", "add") + "," + Text("init", "init") + ","
+                + Text("reload", "reload") + "],created_bind:[" + Bind("add", DbJob("score", "=${score}+1")) + "," + Bind("init", Sys("initDb")) + ","
+                + Bind("reload", Sys("reload")) + "]")));
+            Harness.Run(0.3f);
+            Click("s1");
+            Assert.True(Harness.Until(() => App.currentSceneUuid == "s2"));
+            Harness.Run(0.3f);
+
+            Click("s2", "add");
+            Assert.True(Harness.Until(() => (int)Db.Get("score") == 2));
+            Click("s2", "init");
+            Assert.True(Harness.Until(() => (int)Db.Get("score") == 1));
+            Click("s2", "reload");
+            Assert.True(Harness.Until(() => App.currentSceneUuid == "s1" && Harness.Find("SceneCanvas/s2") == null));
+        }
+
+        [Fact]
+        public void CgOpenShowsEveryCgUnlocked()
+        {
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("seen", "/cgImgVisible(1,1,1)") + "," + Text("open", "open") + "],created_bind:["
+                + Bind("open", "{type:'sys',command:'cgOpen',args:{open:1}},{type:'scene',for:'to',to:'s1'}") + "]"), "cg:[{uuid:'f'}],"));
+            Assert.True(Harness.Until(() => Shown("s1", "seen") == "False"));
+            Harness.Run(0.3f);
+
+            Click("s1", "open");
+            Assert.True(Harness.Until(() => Shown("s1", "seen") == "True"));
+        }
+
+        [Fact]
+        public void ASecondGameStartsFromItsOwnData()
+        {
+            Play(GameJson(SceneJson("s1", 0, "elements:[" + Text("fr", "fr") + "],created_bind:["
+                + Bind("fr", "{type:'sys',command:'language',args:{code:'fr'}},{type:'sys',command:'exit'}") + "]")));
+            Harness.Run(0.3f);
+            Click("s1", "fr");
+            Assert.True(Harness.Until(() => !RenderScene.playing));
+
+            var second = GameJson(SceneJson("s1", 0));
+            second["app"]["uuid"] = "second";
+            Harness.Play(second);
+            Assert.Equal("en", Db.GetLanguage());
         }
 
         [Fact]

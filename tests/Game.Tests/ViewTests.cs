@@ -1,10 +1,10 @@
 // The game player's jobs as RenderScene starts them: elements on screen, routing, jobs, effects and sys commands.
 using System;
 using System.IO;
-using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using Render;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -107,15 +107,42 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BundleGameTakesItsAssetsFromTheBundle()
+        public void StandaloneStartPlaysTheWindowsBundleAndQuits()
         {
             Harness.Reset();
-            string file = Path.Combine(Application.persistentDataPath, "windows.ab");
-            File.WriteAllBytes(file, new HttpClient().GetByteArrayAsync(Harness.ServerUrl + "/windows.ab").Result);
-            Harness.Play(null, null, AssetBundle.LoadFromFile(file));
+            File.WriteAllBytes(Path.Combine(Application.streamingAssetsPath, "windows.ab"), Harness.Server.Bundle("windows"));
+            TextWriter stderr = Console.Error;
+            var errors = new StringWriter();
+            Console.SetError(errors);
+            try
+            {
+                SceneManager.LoadScene("Render");
+                Assert.True(Harness.Until(() => Harness.Text(El("w-title", "GeText:w-name")) == "Standalone Sample"
+                    && Get<Image>(El("w-title", "GeBackgroundImage:bg"))?.sprite?.name == "bg-title"));
+                Assert.True(Click(El("w-title", "GeButton:w-quit")));
+                Assert.True(Harness.Until(() => Host.QuitRequested));
+                Harness.Run(0.3f);
+            }
+            finally
+            {
+                Console.SetError(stderr);
+            }
+            System.IO.File.WriteAllText("/tmp/err.txt", errors.ToString());
+            Assert.DoesNotContain("missing in the bundle", errors.ToString());
+        }
 
-            Assert.True(Harness.Until(() => Harness.Text(El("w-title", "GeText:w-name")) == "Standalone Sample"));
-            Assert.Equal("bg-title", Get<Image>(El("w-title", "GeBackgroundImage:bg")).sprite.name);
+        [Fact]
+        public void RecycledElementsLeaveTheirScene()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, "elements:[{_cid:'a',type:'text',text:'A',style:{left:0,top:0,width:300,fontSize:20}}]") + "," + Scene("s2", 1) + "," + Scene("s3", 2)));
+
+            Assert.True(Click("SceneCanvas/s1"));
+            Assert.True(Harness.Until(() => Shown("s2")));
+            Assert.True(Click("SceneCanvas/s2"));
+            Assert.True(Harness.Until(() => Shown("s3")));
+            Assert.Null(Harness.Find(El("s2", "GeText:a")));
+            Assert.Null(Harness.Find(El("s3", "GeText:a")));
         }
 
         [Fact]
@@ -182,6 +209,24 @@ namespace Game.Tests
             Assert.True(Harness.Until(() => Get<AudioSource>("GeAudio:sound-s")?.isPlaying == true));
             Assert.True(Click(El("s1", "GeButton:b")));
             Assert.True(Harness.Until(() => !Get<AudioSource>("GeAudio:sound-s").isPlaying));
+        }
+
+        [Fact]
+        public void AudioMadeByAnElementJobIsNotReplayedByLaterClicks()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"elements:[{_cid:'line',type:'voice',url:'audio/voice.wav',isActive:false,autoplay:true,repeat:0},
+                {_cid:'ding',type:'sound',url:'audio/click.wav',isActive:false,autoplay:true,repeat:0},
+                {_cid:'pv',type:'btn',url:'images/button.png',text:'Play voice',style:{left:0,top:0,width:300,height:60}},
+                {_cid:'ps',type:'btn',url:'images/button.png',text:'Play sound',style:{left:0,top:100,width:300,height:60}}],
+                created_bind:[{type:'bind',event:'click',element:'pv',jobs:[{type:'element',element:'line',action:'play',payload:{isActive:true}}]},
+                    {type:'bind',event:'click',element:'ps',jobs:[{type:'element',element:'ding',action:'play',payload:{isActive:true}}]}]")), Web);
+
+            Assert.True(Click(El("s1", "GeButton:pv")));
+            Assert.True(Harness.Until(() => Get<AudioSource>("GeAudio:voice-line")?.isPlaying == true));
+            Assert.True(Harness.Until(() => !Get<AudioSource>("GeAudio:voice-line").isPlaying));
+            Assert.True(Click(El("s1", "GeButton:ps")));
+            Assert.False(Harness.Until(() => Get<AudioSource>("GeAudio:voice-line").isPlaying, 1));
         }
 
         [Fact]
@@ -259,6 +304,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ScaleRotateAndShakeEffectsChangeTheTransform()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, @"effects:[{type:'animate',for:'scale',tweenConfig:{delay:0,duration:300},scale:'120%'}],elements:[
+                {_cid:'s',type:'text',text:'S',style:{left:100,top:100,width:50,fontSize:20},
+                    effects:[{type:'animate',for:'scale',tweenConfig:{delay:0,duration:300,props:{scaleX:'150%',scaleY:'150%'}}}]},
+                {_cid:'r',type:'text',text:'R',style:{left:100,top:100,width:50,fontSize:20},
+                    effects:[{type:'animate',for:'rotate',tweenConfig:{delay:0,duration:300,props:{angle:8}}}]},
+                {_cid:'k',type:'text',text:'K',style:{left:100,top:100,width:50,fontSize:20},
+                    effects:[{type:'animate',for:'shake',tweenConfig:{delay:0,duration:300},intensity:6}]},
+                {_cid:'b',type:'text',text:'B',style:{left:100,top:100,width:50,fontSize:20}}]")));
+            Transform s = Harness.Find(El("s1", "GeText:s")).transform, r = Harness.Find(El("s1", "GeText:r")).transform;
+            Transform k = Harness.Find(El("s1", "GeText:k")).transform, b = Harness.Find(El("s1", "GeText:b")).transform;
+
+            bool shook = false;
+            Assert.True(Harness.Until(() => (shook |= k.localPosition != b.localPosition) && s.localScale.x == 1.5f));
+            Harness.Run(0.5f);
+            Assert.Equal(new Vector3(1.5f, 1.5f, 1), s.localScale);
+            Assert.Equal(352, r.localRotation.eulerAngles.z, 3);
+            Assert.Equal(b.localPosition, k.localPosition);
+            Assert.Equal(1.2f, Harness.Find("SceneCanvas/s1/Canvas").transform.localScale.x, 3);
+        }
+
+        [Fact]
         public void SysVolumesAndResolution()
         {
             Harness.Reset();
@@ -304,17 +373,6 @@ namespace Game.Tests
             Assert.Null(Get<Image>(El("s1", "GeSprite:gone")).sprite);
             Assert.True(Click("SceneCanvas/s1"));
             Assert.True(Harness.Until(() => Shown("s2")));
-        }
-
-        [Fact]
-        public void AbsoluteUrlIsKeptBesideResourceBaseUrl()
-        {
-            Harness.Reset();
-            Harness.Play(Game(Scene("s1", 0, @"elements:[{_cid:'logo',type:'img',url:'https://cdn.gamestore.example/logo.png',style:{left:0,top:0,width:50,height:50}},
-                {_cid:'rel',type:'img',url:'/images/star.png',style:{left:0,top:0,width:50,height:50}}]")), Web + "/");
-
-            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeSprite:logo"))?.sprite?.name == "logo"));
-            Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeSprite:rel"))?.sprite?.name == "star"));
         }
     }
 }

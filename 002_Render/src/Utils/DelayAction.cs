@@ -1,7 +1,7 @@
 namespace Render.Utils
 {
     /// <summary>
-    /// A delayed write of one LocalDb file; LocalDb keeps a table of them by file name.
+    /// The value type of LocalDb's table by file name; it holds nothing.
     /// </summary>
     public class DelayAction
     {

@@ -1,4 +1,3 @@
-
 namespace Render.Utils
 {
 	/// <summary>
