@@ -41,6 +41,8 @@ namespace Player
             scene.MessageCanvas.enabled = false;
             Label("Text", scene.MessageCanvas, "");
             NewButton("ConfirmButton", scene.MessageCanvas, "OK");
+
+            new GameObject("EventSystem").AddComponent<EventSystem>();
         }
 
         static Canvas Page(string name, bool list)

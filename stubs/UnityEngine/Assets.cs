@@ -17,19 +17,18 @@ namespace UnityEngine
 
     public class Texture2D : Texture
     {
-        Color[] pixels;
         public TextureFormat format { get; private set; } = TextureFormat.RGBA32;
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
-        public static Texture2D whiteTexture { get; } = new Texture2D(4, 4) { name = "UnityWhite", pixels = Enumerable.Repeat(Color.white, 16).ToArray() };
+        public static Texture2D whiteTexture { get; } = new Texture2D(4, 4) { name = "UnityWhite" };
         public Texture2D(int width, int height, TextureFormat format, bool mipChain) : this(width, height) { this.format = format; }
 
-        public Color[] GetPixels(int miplevel = 0) => (Color[])(pixels ?? new Color[width * height]).Clone();
-        public void SetPixels(Color[] colors, int miplevel = 0) => pixels = (Color[])colors.Clone();
-        public Color GetPixel(int x, int y) => pixels == null ? default : pixels[Math.Clamp(y, 0, height - 1) * width + Math.Clamp(x, 0, width - 1)];
-        public Color GetPixelBilinear(float u, float v) => GetPixel((int)(u * width), (int)(v * height));
+        // No pixels are kept: GetPixels gives a blank array of the texture's size.
+        public Color[] GetPixels(int miplevel = 0) => new Color[width * height];
+        public void SetPixels(Color[] colors, int miplevel = 0) { }
+        public Color GetPixelBilinear(float u, float v) => default;
         public void Apply() { }
 
-        // Reads the size from PNG or JPEG bytes; pixels stay blank.
+        // Reads the size from PNG or JPEG bytes.
         internal bool Load(byte[] b)
         {
             int w = 0, h = 0;
@@ -49,63 +48,25 @@ namespace UnityEngine
                 }
             }
             if (w <= 0 || h <= 0) return false;
-            width = w; height = h; pixels = null;
+            width = w; height = h;
             return true;
         }
         static int Be(byte[] b, int at, int n) { int v = 0; for (int i = 0; i < n; i++) v = (v << 8) | b[at + i]; return v; }
-
-        internal byte[] Png()
-        {
-            var raw = new MemoryStream();
-            for (int y = height - 1; y >= 0; y--)
-            {
-                raw.WriteByte(0);
-                for (int x = 0; x < width; x++)
-                {
-                    Color32 c = pixels == null ? default : pixels[y * width + x];
-                    raw.Write(new[] { c.r, c.g, c.b, c.a });
-                }
-            }
-            var z = new MemoryStream();
-            using (var zs = new ZLibStream(z, CompressionLevel.Fastest, true)) raw.WriteTo(zs);
-            var png = new MemoryStream();
-            png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A });
-            Chunk(png, "IHDR", new byte[] { (byte)(width >> 24), (byte)(width >> 16), (byte)(width >> 8), (byte)width,
-                (byte)(height >> 24), (byte)(height >> 16), (byte)(height >> 8), (byte)height, 8, 6, 0, 0, 0 });
-            Chunk(png, "IDAT", z.ToArray());
-            Chunk(png, "IEND", new byte[0]);
-            return png.ToArray();
-        }
-        static void Chunk(Stream s, string type, byte[] data)
-        {
-            byte[] td = Encoding.ASCII.GetBytes(type).Concat(data).ToArray();
-            uint crc = 0xFFFFFFFF;
-            foreach (byte x in td)
-            {
-                crc ^= x;
-                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
-            }
-            crc ^= 0xFFFFFFFF;
-            s.Write(new[] { (byte)(data.Length >> 24), (byte)(data.Length >> 16), (byte)(data.Length >> 8), (byte)data.Length });
-            s.Write(td);
-            s.Write(new[] { (byte)(crc >> 24), (byte)(crc >> 16), (byte)(crc >> 8), (byte)crc });
-        }
     }
 
     public static class ImageConversion
     {
         public static bool LoadImage(this Texture2D tex, byte[] data) => tex.Load(data);
         public static bool LoadImage(this Texture2D tex, byte[] data, bool markNonReadable) => tex.Load(data);
-        public static byte[] EncodeToPNG(this Texture2D tex) => tex.Png();
+        public static byte[] EncodeToPNG(this Texture2D tex) => new byte[0];
     }
 
     public class Sprite : Object
     {
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Vector2 pivot { get; private set; }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100)
-            => new Sprite { texture = texture, rect = rect, pivot = pivot, name = texture?.name ?? "" };
+            => new Sprite { texture = texture, rect = rect, name = texture?.name ?? "" };
     }
 
     public class Font : Object
@@ -117,11 +78,9 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         byte[] data;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { data = Encoding.UTF8.GetBytes(text); }
+        public TextAsset() : this(new byte[0]) { }
         internal TextAsset(byte[] bytes) { data = bytes; }
         public string text => Encoding.UTF8.GetString(data);
-        public byte[] bytes => data;
     }
 
     // Knows its length: from a WAV header, else the byte count at 128 kbit/s.
@@ -149,7 +108,7 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1;
         public bool loop { get; set; }
-        public float time => playing ? offset + Time.time - startedAt : offset;
+        internal float time => playing ? offset + Time.time - startedAt : offset;
         public bool isPlaying => playing && clip != null && (loop || time < clip.length);
         // From the beginning, or from where Pause() left it.
         public void Play() { if (!paused) offset = 0; paused = false; startedAt = Time.time; playing = clip != null; }

@@ -61,7 +61,6 @@ namespace UnityEngine
         public Transform transform => go?.transform;
         public override string name { get => go.name; set => go.name = value; }
         public T GetComponent<T>() => go.GetComponent<T>();
-        public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
         internal virtual bool NeedsRectTransform => false;
 
         internal void DestroyComponent()

@@ -256,7 +256,6 @@ namespace UnityEngine
         public static void KeyUp(KeyCode key) { lock (inputQueue) inputQueue.Enqueue((key, false)); }
         public static void MouseDown(int button) => KeyDown(KeyCode.Mouse0 + button);
         public static void MouseUp(int button) => KeyUp(KeyCode.Mouse0 + button);
-        public static void SetMousePosition(Vector3 p) => Input.mousePosition = p;
 
         // A key that changes twice before one frame keeps the second change for the next frame.
         static void ApplyInput()
@@ -309,8 +308,7 @@ namespace UnityEngine
 
         public static bool Click(GameObject go)
         {
-            if (go == null || go.scene == null || !go.activeInHierarchy || Blocked(go)) return false;
-            if (EventSystem.current == null) new GameObject("EventSystem").AddComponent<EventSystem>();
+            if (go == null || go.scene == null || !go.activeInHierarchy || Blocked(go) || EventSystem.current == null) return false;
             var ev = new PointerEventData(EventSystem.current);
             bool hit = false;
             hit |= Send<IPointerDownHandler>(go, h => h.OnPointerDown(ev));

@@ -11,7 +11,7 @@ namespace UnityEngine
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
-        public static int frameCount { get; internal set; }
+        internal static int frameCount { get; set; }
     }
 
     public static class Debug
@@ -47,12 +47,9 @@ namespace UnityEngine
 
     public static class ScreenCapture
     {
-        // Writes a blank PNG of the screen's size (written at once rather than at the end of the frame).
-        public static void CaptureScreenshot(string filename)
-        {
-            string path = Path.IsPathRooted(filename) ? filename : Path.Combine(Application.persistentDataPath, filename);
-            File.WriteAllBytes(path, new Texture2D(Screen.width, Screen.height).EncodeToPNG());
-        }
+        // Writes an empty file (at once rather than at the end of the frame); nothing is drawn.
+        public static void CaptureScreenshot(string filename) =>
+            File.WriteAllBytes(Path.IsPathRooted(filename) ? filename : Path.Combine(Application.persistentDataPath, filename), new byte[0]);
     }
 
     public static class Input
@@ -78,8 +75,7 @@ namespace UnityEngine
         public static string GetString(string key) => GetString(key, "");
         public static string GetString(string key, string defaultValue) => Data.TryGetValue(key, out string v) ? v : defaultValue;
         public static void SetString(string key, string value) { Data[key] = value; Save(); }
-        public static void DeleteKey(string key) { Data.Remove(key); Save(); }
-        public static void Save() => File.WriteAllText(FilePath, JsonSerializer.Serialize(Data));
+        internal static void Save() => File.WriteAllText(FilePath, JsonSerializer.Serialize(Data));
     }
 
     public static class Resources
@@ -111,15 +107,14 @@ namespace UnityEngine
             o.name = Path.GetFileName(path);
             return o;
         }
-        public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation { isDone = true, progress = 1 };
+        public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation { isDone = true };
     }
 
     public class AsyncOperation
     {
         public bool isDone { get; internal set; }
-        public float progress { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
-        internal void Done() { isDone = true; progress = 1; }
+        internal void Done() => isDone = true;
     }
 
     public static class GUILayout
@@ -147,7 +142,6 @@ namespace UnityEngine
     public sealed class CanvasGroup : Behaviour
     {
         public float alpha { get; set; } = 1;
-        public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
         public bool ignoreParentGroups { get; set; }
     }

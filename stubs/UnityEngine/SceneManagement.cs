@@ -10,13 +10,10 @@ namespace UnityEngine.SceneManagement
         internal sealed class Data
         {
             internal string name;
-            internal bool loaded = true;
         }
 
         internal readonly Data data;
         internal Scene(Data data) { this.data = data; }
-        public string name => data?.name;
-        public bool isLoaded => data != null && data.loaded;
     }
 
     public static class SceneManager
@@ -24,17 +21,17 @@ namespace UnityEngine.SceneManagement
         internal static Scene.Data active;
         // Only the loaded scene answers; the name is matched ignoring case.
         public static Scene GetSceneByName(string name) =>
-            active != null && active.loaded && string.Equals(active.name, name, StringComparison.OrdinalIgnoreCase) ? new Scene(active) : default;
+            active != null && string.Equals(active.name, name, StringComparison.OrdinalIgnoreCase) ? new Scene(active) : default;
         public static bool SetActiveScene(Scene scene)
         {
-            if (!scene.isLoaded) return false;
+            if (scene.data == null) return false;
             active = scene.data;
             return true;
         }
         public static void LoadScene(string sceneName) => Host.RequestScene(sceneName, new AsyncOperation());
         public static AsyncOperation LoadSceneAsync(string sceneName)
         {
-            var op = new AsyncOperation { progress = 0.9f };
+            var op = new AsyncOperation();
             Host.RequestScene(sceneName, op);
             return op;
         }

@@ -23,8 +23,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) => listeners.Add(call);
-        public void RemoveAllListeners() => listeners.Clear();
-        public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg0); }
     }
 }
 
@@ -73,10 +71,7 @@ namespace UnityEngine.UI
         public float fillAmount { get; set; } = 1;
     }
 
-    public class RawImage : Graphic
-    {
-        public Texture texture { get; set; }
-    }
+    public class RawImage : Graphic { }
 
     // Measured by a plain estimate: CJK characters are fontSize wide, others half of it; lines are 1.15 × fontSize × lineSpacing.
     public class Text : Graphic
@@ -129,18 +124,7 @@ namespace UnityEngine.UI
         public Transition transition { get; set; } = Transition.ColorTint;
         public Navigation navigation { get; set; } = new Navigation { mode = Navigation.Mode.Automatic };
         public Image image { get; set; }
-        // interactable, and no CanvasGroup above turns interaction off.
-        public bool IsInteractable()
-        {
-            if (!interactable) return false;
-            for (Transform t = transform; t != null; t = t.parent)
-            {
-                CanvasGroup g = t.GetComponent<CanvasGroup>();
-                if (g != null && g.enabled && !g.interactable) return false;
-                if (g != null && g.enabled && g.ignoreParentGroups) break;
-            }
-            return true;
-        }
+        public bool IsInteractable() => interactable;
     }
 
     public class Button : Selectable, IPointerClickHandler
