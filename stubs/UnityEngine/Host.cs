@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -385,12 +386,21 @@ namespace UnityEngine
                     if (under)
                     {
                         sb.Append(new string(' ', depth * 2)).Append(path);
+                        Transform t = g.transform;
+                        sb.Append(" pos=").Append(Num(t.localPosition.x)).Append(',').Append(Num(t.localPosition.y));
+                        string alpha = Num(Alpha(g)), scale = Num(t.localScale.x) + "," + Num(t.localScale.y), angle = Num(MathF.Round(t.localRotation.eulerAngles.z, 3) % 360);
+                        if (alpha != "1") sb.Append(" alpha=").Append(alpha);
+                        if (scale != "1,1") sb.Append(" scale=").Append(scale);
+                        if (angle != "0") sb.Append(" angle=").Append(angle);
                         Text text = g.GetComponent<Text>();
                         if (text != null && text.enabled) sb.Append(" \"").Append((text.text ?? "").Replace("\n", "\\n")).Append('"');
                         InputField input = g.GetComponent<InputField>();
                         if (input != null) sb.Append(" input=\"").Append(input.text).Append('"');
                         Image image = g.GetComponent<Image>();
-                        if (image != null && image.enabled && image.overrideSprite != null) sb.Append(" sprite=").Append(image.overrideSprite.name);
+                        Sprite sprite = image != null && image.enabled ? image.overrideSprite : null;
+                        if (sprite != null) sb.Append(" sprite=").Append(sprite.name);
+                        if (sprite != null && sprite.texture != null && (sprite.rect.x != 0 || sprite.rect.y != 0 || sprite.rect.width != sprite.texture.width || sprite.rect.height != sprite.texture.height))
+                            sb.Append('@').Append(Num(sprite.rect.x)).Append(',').Append(Num(sprite.rect.y));
                         Button button = g.GetComponent<Button>();
                         if (button != null && button.enabled && button.IsInteractable() && !Blocked(g)) sb.Append(" [button]");
                         sb.Append('\n');
@@ -400,6 +410,23 @@ namespace UnityEngine
             }
             Walk(Roots().ToList(), "", 0, false);
             return sb.ToString();
+        }
+
+        // At most three decimals, invariant culture, no "-0".
+        static string Num(float v) => (MathF.Round(v, 3) + 0f).ToString("0.###", CultureInfo.InvariantCulture);
+
+        // The product of the enabled CanvasGroups' alphas at and above go, up to one that ignores its parents.
+        static float Alpha(GameObject go)
+        {
+            float alpha = 1;
+            for (Transform t = go.transform; t != null; t = t.parent)
+            {
+                CanvasGroup g = t.GetComponent<CanvasGroup>();
+                if (g == null || !g.enabled) continue;
+                alpha *= g.alpha;
+                if (g.ignoreParentGroups) break;
+            }
+            return alpha;
         }
     }
 }
