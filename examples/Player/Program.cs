@@ -23,6 +23,7 @@ namespace Player
             Host.Reset(Path.Combine(data, "PersistentData"), Path.Combine(data, "StreamingAssets"));
             var platform = Array.IndexOf(args, "--platform");
             if (platform >= 0 && platform + 1 < args.Length) Scenes.platform = args[platform + 1];
+            Scenes.debugTheLastGirl = Array.IndexOf(args, "--debug-the-last-girl") >= 0;
             Scenes.Register();
             var render = Array.IndexOf(args, "--scene") >= 0 && Array.IndexOf(args, "Render") >= 0;
             if (render) File.WriteAllBytes(Path.Combine(Application.streamingAssetsPath, "windows.ab"), server.Bundle("windows"));

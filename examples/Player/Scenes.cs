@@ -13,6 +13,8 @@ namespace Player
     {
         /// <summary>RenderScene's inspector field "platform" ("" turns off store config, sign-in popup and ads).</summary>
         public static string platform = "";
+        /// <summary>PlatformScene's inspector field "DebugTheLastGirl" (plays the last girl at once, without the store's pages).</summary>
+        public static bool debugTheLastGirl;
 
         public static void Register()
         {
@@ -26,6 +28,7 @@ namespace Player
         {
             var scene = new GameObject("PlatformScene").AddComponent<PlatformScene>();
             scene.Env = PlatformScene.Environments.dev;
+            scene.DebugTheLastGirl = debugTheLastGirl;
 
             scene.LoginCanvas = NewCanvas("LoginCanvas");
             Add<InputField>("Username", scene.LoginCanvas);
