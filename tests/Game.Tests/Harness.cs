@@ -52,6 +52,7 @@ namespace Game.Tests
             global::Platform.Store.Broadcast.Page.Init();
             global::Platform.Store.Broadcast.Popup.Init();
             Scenes.platform = platform;
+            Scenes.debugTheLastGirl = false;
             Scenes.Register();
         }
 

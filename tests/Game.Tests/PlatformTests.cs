@@ -1,9 +1,12 @@
-// The launcher's jobs as PlatformScene joins them: the store list, playing online, from a bundle and from My apps,
-// sign-in and sign-out, the pages and their footers, the last girl, and coming back from a game.
+// The launcher's jobs as PlatformScene joins them: the store list, playing online, from a bundle (and from its cache)
+// and from My apps, sign-in and sign-out, the pages and their footers, the last girl (also by the debug start), and
+// coming back from a game.
 using System;
 using Newtonsoft.Json.Linq;
+using Player;
 using Render;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -205,6 +208,17 @@ namespace Game.Tests
             Assert.True(Harness.Until(() => Playing("d-title")));
             Assert.True(Render.Request.useBundle);
             Assert.Equal(1280, (int)RenderScene.options["width"]);
+        }
+
+        [Fact]
+        public void DebugTheLastGirlStartsStraightIntoIt()
+        {
+            Harness.Reset();
+            Scenes.debugTheLastGirl = true;
+            SceneManager.LoadScene("Platform");
+
+            Assert.True(Harness.Until(() => Playing("d-title")));
+            Assert.True(Render.Request.useBundle);
         }
 
         [Fact]
