@@ -14,7 +14,7 @@ namespace Game.Tests
 {
     public class PlatformTests
     {
-        const string Rows = "MainCanvas/Body/tbody/Viewport/Content/SpawnPoint/Item(Clone)";
+        public const string Rows = "MainCanvas/Body/tbody/Viewport/Content/SpawnPoint/Item(Clone)";
         const string MyRow = "MyCanvas/Body/tbody/Viewport/Content/SpawnPoint/Item(Clone)";
 
         static bool Shown(string canvas) => Harness.Find(canvas)?.GetComponent<Canvas>().enabled == true;

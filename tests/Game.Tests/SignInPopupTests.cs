@@ -72,26 +72,24 @@ namespace Game.Tests
             Assert.True(Harness.Until(() => Harness.Text("SceneCanvas/message/Canvas/GeText:m")?.StartsWith("Send reset password email successfully.") == true));
         }
 
-        static bool Shown(string scene) => Harness.Find("SceneCanvas/" + scene)?.GetComponent<Canvas>().enabled == true;
-
         [Fact]
         public void LanguagePickerThenTheAdvertisementClosedWithItsX()
         {
             Harness.Reset("steam");
             Harness.Platform();
-            Assert.True(Host.Click("MainCanvas/Body/tbody/Viewport/Content/SpawnPoint/Item(Clone)[1]/OnlinePlayButton"));
-            Assert.True(Harness.Until(() => Shown("language") && Harness.Find("SceneCanvas/language/Canvas/GeButton:lang-1") != null));
+            Assert.True(Host.Click(PlatformTests.Rows + "[1]/OnlinePlayButton"));
+            Assert.True(Harness.Until(() => ViewTests.Shown("language") && Harness.Find("SceneCanvas/language/Canvas/GeButton:lang-1") != null));
             Harness.Run(0.3f);
 
             Assert.True(Host.Click("SceneCanvas/language/Canvas/GeButton:lang-1"));
-            Assert.True(Harness.Until(() => Shown("advertisement") && Harness.Text("SceneCanvas/advertisement/Canvas/GeText:ad-text") == "New: Mystery Manor"));
+            Assert.True(Harness.Until(() => ViewTests.Shown("advertisement") && Harness.Text("SceneCanvas/advertisement/Canvas/GeText:ad-text") == "New: Mystery Manor"));
             // a second of frames at the Player's pace: a plugin starts 10 ms of real time after it opens
             Harness.Until(() => { System.Threading.Thread.Sleep(33); return false; }, 1);
             Assert.Null(Harness.Find("SceneCanvas/advertisement/Canvas/GeText:ad-text[1]"));
             Assert.Equal("en", Render.Models.Db.GetLanguage());
 
             Assert.True(Host.Click("SceneCanvas/advertisement/Canvas/GeButton:ad-close"));
-            Assert.True(Harness.Until(() => !Shown("advertisement")));
+            Assert.True(Harness.Until(() => !ViewTests.Shown("advertisement")));
         }
     }
 }

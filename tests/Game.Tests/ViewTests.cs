@@ -38,7 +38,7 @@ namespace Game.Tests
             return Host.Click(path);
         }
 
-        static bool Shown(string scene) => Get<Canvas>("SceneCanvas/" + scene)?.enabled == true;
+        public static bool Shown(string scene) => Get<Canvas>("SceneCanvas/" + scene)?.enabled == true;
 
         [Fact]
         public void ImageElementsShowTheirSprites()
@@ -127,7 +127,6 @@ namespace Game.Tests
             {
                 Console.SetError(stderr);
             }
-            System.IO.File.WriteAllText("/tmp/err.txt", errors.ToString());
             Assert.DoesNotContain("missing in the bundle", errors.ToString());
         }
 

@@ -64,9 +64,9 @@ namespace Render.Models
                 return;
             }
             var db = LocalDb.Get("db");
-            var dot = path.LastIndexOf('.');
             if (JSON.Get(db, path) == null)
             {
+                var dot = path.LastIndexOf('.');
                 (dot < 0 ? db : JSON.Get(db, path.Substring(0, dot)) as JObject)?[path.Substring(dot + 1)] = value;
             }
             else
