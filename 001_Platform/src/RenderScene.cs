@@ -146,6 +146,11 @@ public class RenderScene : MonoBehaviour
         if (playing) Render.Database.LocalDb.Singleton.Save("sys");
     }
 
+    private void OnDestroy()
+    {
+        Application.lowMemory -= OnLowMemory;
+    }
+
     private void OnLowMemory()
     {
         Resources.UnloadUnusedAssets();

@@ -2,6 +2,7 @@
 // and from My apps, sign-in and sign-out, the pages and their footers, the last girl (also by the debug start), and
 // coming back from a game.
 using System;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 using Player;
 using Render;
@@ -134,6 +135,7 @@ namespace Game.Tests
             Assert.False(Shown("LoginCanvas"));
             Assert.Equal("player@example.com", (string)JObject.Parse(PlayerPrefs.GetString("user"))["email"]);
             Assert.StartsWith("token-", PlayerPrefs.GetString("token"));
+            Assert.True(Harness.Until(() => Harness.Text("MainCanvas/Header/displayName") == "player@example.com"));
         }
 
         [Fact]
@@ -259,11 +261,33 @@ namespace Game.Tests
                 Assert.Equal(100, Harness.Find("MainCanvas/Body/tbody/Viewport/Content").GetComponent<RectTransform>().sizeDelta.y);
                 Assert.True(Host.Click("MainCanvas/Footer/Button2"));
                 Assert.True(Harness.Until(() => Shown("CategoryCanvas")));
+
+                JObject entry = null;
+                Platform.Store.Store.GetAbUrlCallback(2, null, e => entry = e);
+                var answer = Platform.Store.Store.GetAbUrlAsync(2);
+                Assert.True(Harness.Until(() => entry != null && answer.IsCompleted));
+                Assert.Empty(entry);
+                Assert.Empty(answer.Result);
             }
             finally
             {
                 Environment.SetEnvironmentVariable("UNITY_STANDIN_SERVER", server);
             }
+        }
+
+        [Fact]
+        public void BlockingBundleUrlQueryReturnsOnTheMainThread()
+        {
+            Harness.Reset();
+            Harness.Platform();
+
+            // a caller whose context is the frame loop's, blocked as the main thread would be
+            var main = SynchronizationContext.Current;
+            JObject entry = null;
+            var caller = new Thread(() => { SynchronizationContext.SetSynchronizationContext(main); entry = Platform.Store.Store.GetAbUrl(2); }) { IsBackground = true };
+            caller.Start();
+            Assert.True(caller.Join(TimeSpan.FromSeconds(10)));
+            Assert.EndsWith("/official_app/web.ab", (string)entry["official_app"]["url"]);
         }
     }
 }

@@ -155,15 +155,16 @@ namespace Platform.Store {
 
       JArray res = (JArray)Render.Utils.JSON.Get(await Request.Post(url, query) ?? new JObject(), "data.findPlatformAppAbUrl");
 
-      // With no data, a single empty object is put in its place, so res[0] below always exists and
-      // callers get an empty object.
-      if(res == null) { 
+      // With no data or no entries, a single empty object is put in its place, so res[0] below always
+      // exists and callers get an empty object.
+      if(res == null || res.Count == 0) { 
         res = new JArray();
         res.Add(new JObject());
       }
 
-      // Only the first entry is used even though uuid is declared as a list.
-      JObject obj = (JObject)res[0] ?? new JObject();
+      // Only the first entry is used even though uuid is declared as a list; a null entry gives an
+      // empty object.
+      JObject obj = res[0] as JObject ?? new JObject();
       // The callback runs before the returned task completes, with the same object that is
       // returned.
       callback?.Invoke(obj);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Render.Utils;
@@ -180,16 +181,16 @@ namespace Platform.Store {
 
       Request.Post (url, query)
         .ContinueWith((task) => {
-          // task.Result rethrows if the request faulted. Indexing [0] needs at least one element
-          // in the returned array.
-          JObject obj = (JObject)(JSON.JArrayGet (task.Result ?? new JObject(), "data.findStoreAssetBundleUrl")[0] ?? new JObject());
+          // A failed request, no entries or a null entry give an empty object, so the callback
+          // always runs.
+          JObject obj = (task.IsFaulted ? null : JSON.JArrayGet (task.Result ?? new JObject(), "data.findStoreAssetBundleUrl").FirstOrDefault()) as JObject ?? new JObject();
           callback?.Invoke(obj);
         });
     }
 
     /// <summary>
-    /// Returns the first asset-bundle entry for one store id, or an empty object when that entry is
-    /// null.
+    /// Returns the first asset-bundle entry for one store id, or an empty object when there is none
+    /// or it is null.
     /// </summary>
     public static async Task<JObject> GetAbUrlAsync(int id, string os = null) {
       string url = (string)Main.config.GetValue ("apiGraphqlUrl");
@@ -209,13 +210,14 @@ namespace Platform.Store {
 
       query ["variables"] = new JObject { ["id"] = new JArray(id), ["os"] = os ?? PlatformScene.OS };
 
-      return (JObject)(JSON.JArrayGet (await Request.Post (url, query) ?? new JObject(), "data.findStoreAssetBundleUrl")[0] ?? new JObject());
+      return JSON.JArrayGet (await Request.Post (url, query) ?? new JObject(), "data.findStoreAssetBundleUrl").FirstOrDefault() as JObject ?? new JObject();
     }
 
     public static JObject GetAbUrl(int id, string os = null) {
       // Blocks the caller until the request ends; on the Unity main thread this freezes the frame
-      // for the whole round trip.
-      return GetAbUrlAsync(id, os).ConfigureAwait(false).GetAwaiter().GetResult();
+      // for the whole round trip. The request runs off the caller's context, so its continuations
+      // do not wait for the blocked thread.
+      return Task.Run(() => GetAbUrlAsync(id, os)).GetAwaiter().GetResult();
     }
 
     public static async Task<JObject> GetGameJson(string gameJsonPath) {

@@ -15,6 +15,8 @@ namespace Platform.Containers.Category {
     public Category(Canvas canvas) {
       rootCanvas = canvas;
       rootCanvas.enabled = false;
+      // The footer is wired once, so its buttons get one set of listeners.
+      new RenderFooter("CategoryCanvas/Footer");
 
       // 監聽當前要 close 哪個 page
       Platform.Store.Broadcast.Page.Updated += (object payload, EventArgs args) => {
@@ -31,9 +33,6 @@ namespace Platform.Containers.Category {
     // 獨自定義的 render
     private void Render () {
       rootCanvas.enabled = true;
-      // A new footer is created on every opening, so its buttons gain another set of listeners
-      // each time.
-      new RenderFooter("CategoryCanvas/Footer");
     }
   }
 }

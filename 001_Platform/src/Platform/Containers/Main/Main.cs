@@ -106,15 +106,16 @@ namespace Platform.Containers.Main {
 
       rootCanvas.enabled = true;
 
+      // The header follows the user fetched for this opening, before the once-only list below.
+      if (me != null) {
+        UnityEngine.GameObject.Find("MainCanvas/Header/displayName").GetComponent<UnityEngine.UI.Text>().text = (string)me["email"];
+      }
+
       // 只運行一次
       if (isRendered) {
         return;
       }
       isRendered = !isRendered;
-
-      if (me != null) {
-        UnityEngine.GameObject.Find("MainCanvas/Header/displayName").GetComponent<UnityEngine.UI.Text>().text = (string)me["email"];
-      }
       
       // 刷新子項目
       UnityEngine.GameObject Content = UnityEngine.GameObject.Find("MainCanvas/Body/tbody/Viewport/Content");

@@ -18,21 +18,20 @@ namespace Platform.Containers.PersonalCenter {
       // First disable canvas.
       rootCanvas.enabled = false;
 
+      // Setting Footer, once, so its buttons get one set of listeners.
+      new Components.RenderFooter("PersonalCenterCanvas/Footer");
+
       // The handler is never unsubscribed here, so it stays tied to this instance until Page.Init
       // clears all handlers.
       Page.Updated += (object payload, EventArgs args) => {
         if((string)JSON.Get((JObject)payload, "page") != "PersonalCenter") { rootCanvas.enabled = false; }
         else {
-          // Runs on each broadcast of this page, so a new footer is built every time.
           this.Render();
         }
       };
     }
     private void Render() {
       rootCanvas.enabled = true;
-
-      // Setting Footer
-      new Components.RenderFooter("PersonalCenterCanvas/Footer");
     }
   }
 }
