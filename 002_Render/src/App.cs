@@ -843,9 +843,9 @@ namespace Render
             if (Application.internetReachability == NetworkReachability.NotReachable) return false; // 沒網
             if (!string.IsNullOrEmpty(PlayerPrefs.GetString("user"))) return false; // logined 
             if (string.IsNullOrEmpty(platform)) return false;
-            // storeConfig[storeId] is there only if the fetch was started in Init; lookups on
-            // platform-specific keys depend on the fetched content.
-            var supportLanguages = JSON.JArrayGet(storeConfig[storeId], $"sign.{platform}.supportLanguages");
+            // The store config is there only if the fetch was started in Init (a missing one reads
+            // as no languages); lookups on platform-specific keys depend on the fetched content.
+            var supportLanguages = JSON.JArrayGet(storeConfig.GetValueOrDefault(storeId), $"sign.{platform}.supportLanguages");
             if (!supportLanguages.Any(t => t.Value<string>() == selectLanguage)) return false;
             return true;
         }
@@ -855,7 +855,7 @@ namespace Render
             if (string.IsNullOrEmpty(selectLanguage)) return false;
             if (Application.internetReachability == NetworkReachability.NotReachable) return false; // 沒網
             if (string.IsNullOrEmpty(platform)) return false;
-            var supportLanguages = JSON.JArrayGet(JSON.JObjectGet(storeConfig[storeId], $"advertisement.{platform}"), $"supportLanguages");
+            var supportLanguages = JSON.JArrayGet(JSON.JObjectGet(storeConfig.GetValueOrDefault(storeId), $"advertisement.{platform}"), $"supportLanguages");
             if (!supportLanguages.Any(t => t.Value<string>() == selectLanguage)) return false;
             return true;
         }

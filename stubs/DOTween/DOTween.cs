@@ -179,6 +179,13 @@ namespace DG.Tweening
             return t;
         }
 
+        // The object DOKill finds the tween by.
+        public static T SetTarget<T>(this T t, object target) where T : Tween
+        {
+            t.target = target;
+            return t;
+        }
+
         // Tweens play on their own from the next frame.
         public static T Play<T>(this T t) where T : Tween => t;
 
@@ -227,6 +234,12 @@ namespace DG.Tweening
         {
             Vector3 from = t.localPosition;
             return p => t.localPosition = Vector3.LerpUnclamped(from, to, p);
+        });
+
+        public static Tweener DOAnchorPos(this RectTransform t, Vector2 to, float duration) => Run(t, duration, () =>
+        {
+            Vector2 from = t.anchoredPosition;
+            return p => t.anchoredPosition = Vector3.LerpUnclamped(from, to, p);
         });
 
         // The shortest way to the end angles, so a full turn does not spin.

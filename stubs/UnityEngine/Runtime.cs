@@ -30,7 +30,8 @@ namespace UnityEngine
         public static string streamingAssetsPath { get; internal set; }
         public static RuntimePlatform platform => OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
         public static string version => "1.0.0";
-        public static NetworkReachability internetReachability { get; internal set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        // Set by the host, as a device's connection would change it.
+        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static int targetFrameRate { get; set; } = -1;
         // Sends OnApplicationQuit to the live scripts and sets Host.QuitRequested; the host decides when to stop.
         public static void Quit() { Debug.Log("Application.Quit"); Host.Quit(); }

@@ -198,17 +198,17 @@ namespace Render.Components
                 {
                     case "x":
                     case "y":
-                        // A percent position is that percentage value times the current
-                        // coordinate, not divided by 100, e.g. "50%" with x 10 gives 500.
+                        // A percent position is that percentage of the current coordinate,
+                        // e.g. "50%" with x 10 gives 5.
                         var value = Float.FromString(formattedValue);
                         if (isPercent) {
                             if (prop.Equals("x")) 
                             {
-                                value *= componentX;
+                                value *= componentX / 100;
                             } 
                             else 
                             {
-                                value *= componentY;
+                                value *= componentY / 100;
                             }
                         }
 
@@ -321,6 +321,8 @@ namespace Render.Components
 
         private void SetAllEffectComplete()
         {
+            // Effects whose completion has already raised it are not raised for again.
+            if (_completeCounter <= 0) return;
             _completeCounter = 0;
             OnAnimationComplete?.Invoke(this);
         }
@@ -360,8 +362,8 @@ namespace Render.Components
                 effect.ClearEvent();
             }
             _effects.Clear();
-            // Completion is raised once more here regardless of the counter, so listeners can
-            // receive it twice.
+            // Completion is raised here only for effects that had not completed, so listeners
+            // receive it once.
             SetAllEffectComplete();
         }
     }

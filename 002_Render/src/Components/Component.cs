@@ -129,15 +129,18 @@ namespace Render.Components
             pivot.x = x;
             pivot.y = y;
 
-            // Only the two ends of y are flipped, because the config measures y from the top and
-            // Unity measures it from the bottom. For example, 0 becomes 1 and 1 becomes 0, while a
-            // middle value such as 0.5 passes through unchanged.
+            // y is flipped, because the config measures y from the top and Unity measures it from
+            // the bottom. For example, 0 becomes 1, 0.25 becomes 0.75 and 1 becomes 0, while 0.5
+            // passes through unchanged.
             if (y <= 0f)
             {
                 pivot.y = 1f; // coordSys different: 1- pivot.y
             } else if (y >= 1f)
             {
                 pivot.y = 0f;
+            } else
+            {
+                pivot.y = 1f - y;
             }
 
             return pivot;

@@ -95,11 +95,10 @@ namespace Render.Components
             }
             float.TryParse((string)JSON.Get(style, "width"), out width);
             float.TryParse((string)JSON.Get(style, "height"), out height);
-            // Unlike align, these fields are overwritten with null when the key is absent, which
-            // replaces the defaults set above.
-            backgroundColor = (string)style["backgroundColor"];
-            fontSize = (string)style["fontSize"];
-            color = (string)style["color"];
+            // Like align, these fields keep the defaults set above when the key is absent.
+            backgroundColor = (string)style["backgroundColor"] ?? backgroundColor;
+            fontSize = (string)style["fontSize"] ?? fontSize;
+            color = (string)style["color"] ?? color;
             // Simple: left, center, center, justified, flex-start, flex-end, start, end, match-parent, unset
             if (style.ContainsKey("textAlign"))
             {

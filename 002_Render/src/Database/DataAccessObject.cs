@@ -201,20 +201,20 @@ namespace Render.Database
             foreach (JProperty jp in conditions.Children<JProperty>())
             {
                 string value = "";
-                // Integers go in unquoted; empty or null values compare to null; everything else,
-                // including floats and booleans, is compared as a quoted string.
-                if (jp.Value.Type.ToString().ToLower() == "integer")
+                // Numbers and booleans go in unquoted; null values compare to null; everything
+                // else, the empty string included, is compared as a quoted string.
+                if (jp.Value.Type is JTokenType.Integer or JTokenType.Float or JTokenType.Boolean)
                 {
-                    value = jp.Value.ToString();
+                    value = jp.Value.ToString(Formatting.None);
                 }
-                else if (string.IsNullOrEmpty(jp.Value.ToString()))
+                else if (jp.Value.Type == JTokenType.Null)
                 {
                     value = "null";
                 }
                 else
                 {
-                    // Values are placed inside single quotes as-is.
-                    value = $"'{jp.Value}'";
+                    // Backslashes and quotes are escaped, so the value stays one quoted string.
+                    value = $"'{jp.Value.ToString().Replace("\\", "\\\\").Replace("'", "\\'")}'";
                 }
                 keys[i] = $"@.{jp.Name}=={value}";
                 i++;

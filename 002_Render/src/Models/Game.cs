@@ -477,7 +477,7 @@ namespace Render.Models
         public JObject NextScene(JObject scene, bool runFolder = true)
         {
             int seq;
-            int.TryParse(Utils.JSON.Get(scene, "seq").ToString(), out seq);
+            int.TryParse((string)Utils.JSON.Get(scene, "seq"), out seq);
             string uuid = (string)Utils.JSON.Get(scene, "uuid");
             string parent_uuid = (string)Utils.JSON.Get(scene, "parent_uuid");
 
@@ -502,9 +502,9 @@ namespace Render.Models
             for (int i = 0; i < scenes.Count; ++i)
             {
                 JObject _scene = scenes[i];
-                // A scene with no seq is treated as seq 0, which makes it the first child of a
-                // folder.
-                int _seq = _scene.ContainsKey("seq") ? (int)_scene["seq"] : 0;
+                // A scene with no seq (or a null one) is treated as seq 0, which makes it the first
+                // child of a folder.
+                int _seq = (int?)_scene["seq"] ?? 0;
                 string _parent_uuid = (string)_scene["parent_uuid"];
                 if (_seq.Equals(seq) && string.Equals(_parent_uuid, parent_uuid))
                 {

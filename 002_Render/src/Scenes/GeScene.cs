@@ -106,8 +106,13 @@ namespace Render.Scenes
             Texture2D texture = new Texture2D(1, 1);
             texture.LoadImage(b);
             // The thumbnail is one fifth of the current screen size. It is read back from the
-            // saved file, so an earlier capture must have finished writing.
-            return ImgToBase64String(ScaleTexture(texture, Screen.width / 5, Screen.height / 5).EncodeToPNG());
+            // saved file, so an earlier capture must have finished writing. Both textures are
+            // freed once encoded.
+            Texture2D thumbnail = ScaleTexture(texture, Screen.width / 5, Screen.height / 5);
+            string base64 = ImgToBase64String(thumbnail.EncodeToPNG());
+            UnityEngine.Object.Destroy(texture);
+            UnityEngine.Object.Destroy(thumbnail);
+            return base64;
         }
 
         Texture2D ScaleTexture(Texture2D source, int targetWidth, int targetHeight)
@@ -159,9 +164,9 @@ namespace Render.Scenes
             LogLog.Debug($"{model.Uuid} Init, _type={_type}");
             Int32.TryParse((string)config.GetValue("width"), out var w);
             Int32.TryParse((string)config.GetValue("height"), out var h);
-            // Integer division: a scene of 1920x1080 and a screen of 2560x1440 both give 1, so the
-            // scaler matches height. A zero height from missing config throws here.
-            var matchWidthOrHeight = w / h > Screen.width / Screen.height ? 0 : 1;
+            // The aspect ratios are compared: a scene wider than the screen, such as 16:9 on 4:3,
+            // matches width, and an equal or narrower one matches height.
+            var matchWidthOrHeight = (float)w / h > (float)Screen.width / Screen.height ? 0 : 1;
 
             uuid = model.Uuid;
             // Works on a deep copy so that translation and changes never touch the model's
@@ -591,7 +596,7 @@ namespace Render.Scenes
 
             string scriptTitle = "";
             string scriptContent = "";
-            string scriptBgUrl = "";
+            string scriptBgUrl = null;
             string scriptImgUrl = "";
             foreach (var element in modelElements)
             {
@@ -1314,9 +1319,9 @@ namespace Render.Scenes
                 }
                 foreach (var item in Elements)
                 {
-                    // Each element is rendered with a fresh empty config, which also replaces the
-                    // scene's own config field.
-                    config = new JObject();
+                    // Each element is rendered with a fresh empty config of its own; the scene's
+                    // config stays.
+                    JObject config = new JObject();
                     item.SetConfig(config, false);
                     item.Render(config, new JObject());
                 }

@@ -143,7 +143,7 @@ namespace Render.Utils
 
         public static JToken CloneDeep(string json)
         {
-            return Parse(Stringify(json));
+            return Parse(json);
         }
 
         public static void Merge(JObject obj, JObject source)
@@ -165,8 +165,8 @@ namespace Render.Utils
 
         /// <summary>
         /// All conditions are ANDed into one JSONPath filter, for example {id:3, name:"a"} becomes
-        /// "$[?(@.id==3 &amp;&amp; @.name=='a')]". Integers are left unquoted, empty values compare
-        /// to null, and everything else is quoted as a string.
+        /// "$[?(@.id==3 &amp;&amp; @.name=='a')]". Numbers and booleans are left unquoted, nulls
+        /// compare to null, and everything else is quoted as a string, its quotes escaped.
         /// </summary>
         public static JArray Filter(JArray o, JObject conditions)
         {
@@ -176,17 +176,17 @@ namespace Render.Utils
             {
                 string result = "";
                 string type = p.Value.Type.ToString().ToLower();
-                if (type == "integer")
+                if (type is "integer" or "float" or "boolean")
                 {
-                    result = p.Value.ToString();
+                    result = p.Value.ToString(Formatting.None);
                 }
-                else if (string.IsNullOrEmpty(p.Value.ToString()))
+                else if (type == "null")
                 {
                     result = "null";
                 }
                 else
                 {
-                    result = $"'{p.Value}'";
+                    result = $"'{p.Value.ToString().Replace("\\", "\\\\").Replace("'", "\\'")}'";
                 }
                 strings[count] = "@." + p.Name + "==" + result;
                 count += 1;

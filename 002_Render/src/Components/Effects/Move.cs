@@ -77,9 +77,9 @@ namespace Render.Components.Effects
 
             float curX = rt.anchoredPosition.x;
             float curY = rt.anchoredPosition.y;
-            // The target is relative: the offset is added to the current anchoredPosition, but it
-            // is tweened through localPosition.
-            Tween tween = rt.DOLocalMove(new Vector2(config.x + curX, config.y + curY), config.duration);
+            // The target is relative: the offset is added to the current anchoredPosition, which is
+            // what is tweened.
+            Tween tween = rt.DOAnchorPos(new Vector2(config.x + curX, config.y + curY), config.duration);
             tween.SetDelay(config.delay);
             if (config.repeat != 0)
             {

@@ -13,6 +13,9 @@ namespace Render.Components.GameObjects
         protected GeAudioConfig _audioConfig = new GeAudioConfig();
         public AudioSource audioSource;
         private int _playCount = 0;
+        // Set while a pause holds the sound, and while a RepeatPlay loop polls, so each is counted once.
+        private bool _paused = false;
+        private bool _repeating = false;
 
         public GeAudio(GeScene scene, JObject config)
         {
@@ -188,6 +191,7 @@ namespace Render.Components.GameObjects
             // repeats.
             Reset();
             if (!audioSource || audioSource.clip == null) return;
+            _paused = false;
 
             int repeat = _audioConfig.repeat;
             float newVolume = _audioConfig.newVolume;
@@ -200,9 +204,10 @@ namespace Render.Components.GameObjects
             // polling.
             audioSource.loop = (repeat == -1);
             audioSource.Play();
-            if (repeat > 0)
+            if (repeat > 0 && !_repeating)
             {
-                // Not awaited. Play returns at once while the polling continues in the background.
+                // Not awaited. Play returns at once while the polling continues in the background;
+                // a loop already polling counts the passes of this play too.
                 RepeatPlay();
             }
         }
@@ -215,11 +220,13 @@ namespace Render.Components.GameObjects
             if (!audioSource) return;
 
             int repeat = _audioConfig.repeat;
-            // Polls every 100 ms until the clip ends or is paused or stopped.
-            while (audioSource.isPlaying)
+            _repeating = true;
+            // Polls every 100 ms until the clip ends or is stopped; a pause keeps it polling.
+            while (audioSource.isPlaying || _paused)
             {
                 await Task.Delay(100);
             }
+            _repeating = false;
             _playCount++;
             // _playCount counts finished passes, so a repeat of 3 plays 3 times in total.
             if (repeat > 0 && _playCount < repeat)
@@ -236,6 +243,7 @@ namespace Render.Components.GameObjects
         private void Pause()
         {
             if (!audioSource) return;
+            _paused = audioSource.isPlaying;
             audioSource.Pause();
         }
 
@@ -245,6 +253,7 @@ namespace Render.Components.GameObjects
         private void Resume()
         {
             if (!audioSource) return;
+            _paused = false;
             audioSource.Play();
         }
 
@@ -253,6 +262,7 @@ namespace Render.Components.GameObjects
             if (!audioSource) return;
             // Pushing the count to repeat makes any pending RepeatPlay stop instead of replaying.
             _playCount = _audioConfig.repeat;
+            _paused = false;
             audioSource.Stop();
             // An audio element belonging to a scene that is no longer current is removed from
             // App.audios when stopped.
@@ -307,6 +317,8 @@ namespace Render.Components.GameObjects
         /// </summary>
         protected override void OnDestroyed()
         {
+            // A paused sound no longer holds a RepeatPlay loop once destroyed.
+            _paused = false;
             if (container == null) return;
 
             GameObject.Destroy(container);

@@ -72,11 +72,11 @@ namespace Render.Components.GameObjects {
                 SetImage(uiImg, sprite);
             });
             // A width or height of zero or less takes the current sprite's size; if the load
-            // callback has not run yet, that is the sprite already on the image.
-            if (elementConfig.width <= 0) {
+            // callback has not run yet, that is the sprite already on the image, if any.
+            if (elementConfig.width <= 0 && uiImg.sprite != null) {
                 elementConfig.width = uiImg.sprite.rect.width;
             }
-            if (elementConfig.height <= 0) {
+            if (elementConfig.height <= 0 && uiImg.sprite != null) {
                 elementConfig.height = uiImg.sprite.rect.height;
             }
             RectTransform rTrans = _btnViewObj.GetUIButton().GetComponent<RectTransform>();

@@ -100,6 +100,9 @@ namespace Render.Components.GameObjects {
                 Component elObj = _elements.GetElement((string)cloneElement["_cid"]);
                 GeSceneHelper.FormatGameObjData(cloneElement, props);
                 if (elObj == null) {
+                    // A child left uncreated gets its unshifted style back, so the offset below is
+                    // not added again on the next render.
+                    JToken editorStyle = cloneElement["style"].DeepClone();
                     float x = JSON.FloatGet(cloneElement, "style.left");
                     float y = JSON.FloatGet(cloneElement, "style.top");
                     // Editor coordinates are offset to centre the editor canvas in the app; with a
@@ -110,6 +113,7 @@ namespace Render.Components.GameObjects {
                     cloneElement["style"]["top"] = y;
                     GeSceneHelper.TranslateElement(cloneElement);
                     elObj = AddGameObject(cloneElement);
+                    if (elObj == null) cloneElement["style"] = editorStyle;
                 } else {
                     // On a translation render, only texture, text and url are re-resolved from the
                     // translated props; layout is kept.
@@ -204,8 +208,10 @@ namespace Render.Components.GameObjects {
                     cb();
                 });
                 seq.SetDelay(delay);
-                // SetLoops(0) gives a single run, and DOTween treats -1 as infinite looping.
+                // SetLoops(0) gives a single run, and DOTween treats -1 as infinite looping. The
+                // sequence is the component's, so it is killed with the component.
                 seq.SetLoops(repeat);
+                seq.SetTarget(_comViewObj.GetRectTrans());
                 seq.Play();
             }
             return Task.CompletedTask;
@@ -266,6 +272,7 @@ namespace Render.Components.GameObjects {
                 child.Destroy();
             }
             if (_comViewObj != null) {
+                _comViewObj.GetRectTrans().DOKill();
                 ViewObjectManager.Recycle(_comViewObj);
                 return;
             }

@@ -86,9 +86,9 @@ namespace Render.Components.GameObjects
             JObject style = (JObject)config.GetValue("style");
             if (style == null) return;
 
-            // Reads fill or color, and also writes that colour's alpha into style["alpha"], so the
-            // alpha check below picks it up unless it has been overridden.
+            // Reads fill or color; that colour's alpha is the text alpha unless style sets alpha.
             this.color = ParseColor(style);
+            this.alpha = this.color.a;
 
             if (style.ContainsKey("alpha"))
                 float.TryParse((string)JSON.Get(style, "alpha"), out this.alpha);
@@ -109,7 +109,7 @@ namespace Render.Components.GameObjects
                 this.backgroundColor = ParseColor((string)style["backgroundColor"]);
 
             // FontStyle
-            if (style.ContainsKey("fontStyle"))
+            if (style.ContainsKey("fontStyle") || style.ContainsKey("fontWeight"))
                 this.fontStyle = ParseFontStyle(((string)style["fontStyle"])?.ToLower(), ((string)style["fontWeight"])?.ToLower());
 
             this.fontSize = Number.FromString((string)style["fontSize"]);
@@ -180,8 +180,8 @@ namespace Render.Components.GameObjects
         {
             fsStr = fsStr ?? "";
             fwStr = fwStr ?? "";
-            bool isBold = fsStr.Contains("bold");
-            bool isItalic = fwStr.Contains("italic");
+            bool isBold = fwStr.Contains("bold");
+            bool isItalic = fsStr.Contains("italic");
 
             if (isBold && isItalic)
                 return FontStyle.BoldAndItalic;
@@ -225,7 +225,6 @@ namespace Render.Components.GameObjects
                 JObject rgbaObj = Utils.Color.ToRGBAObj(color);
                 ColorUtility.TryParseHtmlString(Utils.Color.ToHex(color), out parsedColor);
                 parsedColor.a = (float)rgbaObj["a"];
-                style["alpha"] = rgbaObj["a"];
             }
             return parsedColor;
         }

@@ -473,9 +473,10 @@ namespace Render.Scenes.Helpers
             {
                 JToken dft = item.Value[(object)"default"];
                 // The scene parameter wins over the declared default. String values are resolved
-                // against props, so a value can refer to props set earlier in this loop.
+                // against props, so a value can refer to props set earlier in this loop. With
+                // neither, the prop is null.
                 JToken data = parameters.Get(item.Key ?? "") ?? dft;
-                if (data.Type.Equals(JTokenType.String))
+                if (data != null && data.Type.Equals(JTokenType.String))
                 {
                     data = TypeString.Stringlize((string)data, props);
                 }

@@ -78,7 +78,7 @@ namespace Render.Scenes.Jobs
 
         public bool isActive;
 
-        public int delay;
+        public float delay;
 
         public int repeat;
 
@@ -89,9 +89,8 @@ namespace Render.Scenes.Jobs
             id = (string) jsonConfig["_cid"];
             // A job is active unless "isActive" is present and false.
             isActive = jsonConfig.ContainsKey("isActive") ? Utils.JSON.BoolGet(jsonConfig, "isActive") : true;
-            // Integer division by 1000 turns milliseconds into whole seconds, e.g. 1500 gives 1
-            // and 999 gives 0.
-            delay = Utils.JSON.IntGet(jsonConfig, "delay") / 1000;
+            // Milliseconds become seconds, e.g. 1500 gives 1.5 and 999 gives 0.999.
+            delay = Utils.JSON.IntGet(jsonConfig, "delay") / 1000f;
             repeat = Utils.JSON.IntGet(jsonConfig, "repeat");
             useAsync = Utils.JSON.BoolGet(jsonConfig, "useAsync");
 

@@ -52,9 +52,11 @@ namespace Render.View.Popup
 
 		IEnumerator Animate()
 		{
-			// hide and wait before showing.. 
-			gameObject.SetActive(false);
-			// Object stays hidden for at least 0.1 seconds, so very short loads never flash the
+			// hide and wait before showing.. The squares are hidden, not this object, whose
+			// deactivation would stop this coroutine.
+			gameObject.SetActive(true);
+			squares.ForEach(s => s.gameObject.SetActive(false));
+			// The squares stay hidden for at least 0.1 seconds, so very short loads never flash the
 			// indicator.
 			yield return new WaitForSeconds(0.1f);
 
@@ -64,7 +66,7 @@ namespace Render.View.Popup
 				// still shown afterwards.
 				yield return null;
 			}
-			gameObject.SetActive(true);
+			squares.ForEach(s => s.gameObject.SetActive(true));
 
 			for (int i = 0; i < squares.Count; i++)
 			{

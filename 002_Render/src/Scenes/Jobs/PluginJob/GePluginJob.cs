@@ -43,15 +43,16 @@ namespace Render.Scenes.Jobs.PluginJob
                 // Bound click handlers then ignore clicks, except on scene_el_menu.
                 scene.stopAllEvents = true;
             }
-            // Rewrites jsonConfig in place, so a rerun formats already formatted text.
-            foreach (var item in jsonConfig)
+            // A copy is formatted, so a rerun formats the text afresh from the current props.
+            JObject formatted = (JObject)jsonConfig.DeepClone();
+            foreach (var item in formatted)
             {
                 string key = item.Key;
                 JToken value = item.Value;
-                jsonConfig[key] = FormatValue(value, scene.propsT);
+                formatted[key] = FormatValue(value, scene.propsT);
             }
 
-            scene.model.RunPluginJob(sceneId, jsonConfig);
+            scene.model.RunPluginJob(sceneId, formatted);
         }
     }
 }

@@ -42,7 +42,8 @@ namespace Render.Scenes.Jobs.SysJob.Subjobs
         protected static JObject GetArgs(GeScene scene, JObject jsonConfig)
         {
             // A missing "args" entry yields an empty object, so callers always get a JObject back.
-            var args = (JObject)jsonConfig.GetValue("args") ?? new JObject();
+            // A copy is filled, so the job's own args keep their templates for the next run.
+            var args = (JObject)jsonConfig.GetValue("args")?.DeepClone() ?? new JObject();
 
             foreach (var arg in args)
             {
