@@ -12,7 +12,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST";
         static readonly HttpClient client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
@@ -41,6 +41,7 @@ namespace UnityEngine.Networking
         public long responseCode { get; private set; }
 
         public void SetRequestHeader(string name, string value) => headers[name] = value;
+        public void Dispose() { }
         internal bool Ok => !isNetworkError && !isHttpError;
 
         public UnityWebRequestAsyncOperation SendWebRequest()

@@ -66,7 +66,7 @@ namespace Render.Apis
             byte[] bodyRawBuffer = Encoding.UTF8.GetBytes( bodyData );
             // The raw upload handler is replaced so the JSON goes out as UTF-8 bytes instead of a
             // form-encoded body.
-            UnityWebRequest request = UnityWebRequest.Post( url, bodyData );
+            using UnityWebRequest request = UnityWebRequest.Post( url, bodyData );
             request.uploadHandler = new UploadHandlerRaw( bodyRawBuffer );
             // Timeout is in seconds.
             request.timeout = 5;
@@ -171,10 +171,9 @@ namespace Render.Apis
                     }
                     catch { }
                 }
-            }
 
-            // Outside the null check, so a missing login payload throws here.
-            PlayerPrefs.SetString( "user", data.ToString() );
+                PlayerPrefs.SetString( "user", data.ToString() );
+            }
 
             return data;
         }
@@ -228,9 +227,9 @@ namespace Render.Apis
                     }
                     catch { }
                 }
-            }
 
-            PlayerPrefs.SetString( "user", data.ToString() );
+                PlayerPrefs.SetString( "user", data.ToString() );
+            }
 
             return data;
         }

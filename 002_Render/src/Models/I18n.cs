@@ -41,11 +41,11 @@ namespace Render.Models
 
             string ret = "";
 
-            // Any error in the global config, such as a null config or a non-object entry, returns
-            // defaultValue and skips localConfig completely.
+            // A global config not set yet counts as empty. Any error in it, such as a non-object
+            // entry, returns defaultValue and skips localConfig completely.
             try
             {
-                foreach (JObject conf in I18n.config)
+                foreach (JObject conf in I18n.config ?? new JArray())
                 {
                     string confLocale = (string)conf.GetValue("lang");
                     string confKey = (string)conf.GetValue("key");

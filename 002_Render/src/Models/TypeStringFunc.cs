@@ -54,10 +54,11 @@ namespace Render.Models
             return skuName ?? "";
         }
 
+        // One generator for every pick, so picks made close together differ.
+        private static readonly System.Random random = new System.Random();
+
         public static string GetRandomStringFromArray(string arrString = "")
         {
-            var random = new System.Random();
-
             var arrStr = arrString.Replace("isArray:", "").Split(',');
             var ran = random.Next(arrStr.Length);
             return arrStr[ran].Replace("|CommaEscape|", ",");

@@ -173,10 +173,10 @@ namespace Render.Components.GameObjects
             // Cursor down
             OnCursorDown = ((PointerEventData e) =>
             {
-                // downColor is captured by the closure, so each press multiplies its alpha again.
-                // For example, 1 becomes 0.3 and then 0.09.
-                downColor.a *= 0.3f;
-                SetColor(downColor);
+                // A copy of downColor is dimmed, so every press dims to 30% of the bound alpha.
+                Color pressedColor = downColor;
+                pressedColor.a *= 0.3f;
+                SetColor(pressedColor);
             });
 
             // Cursor up

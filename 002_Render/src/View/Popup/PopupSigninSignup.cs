@@ -527,7 +527,7 @@ namespace Render.View.Popup
 
 					{ "errMsg/usernameRequired", "O e-mail deve ser preenchido" },
 					{ "errMsg/usernameInvalid", "Por favor insira um formato correto de e-mail" },
-					{ "errMsg/passwordRequired", "O e-mail deve ser preenchido" },
+					{ "errMsg/passwordRequired", "A senha deve ser preenchida" },
 					{ "errMsg/passwordInvalid", "A senha é muito curta, ela deve ter ao menos 6 caracteres" },
 					{ "signupSuccessMsg", "Sessão iniciada com sucesso! Você receberá notícias sobre nossos próximos jogos eventualmente.\nPor favor lembre-se de verificar o seu e-mail e fique de olhos nos anúcios dos nossos futuros jogos." },
 					
