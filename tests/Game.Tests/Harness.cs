@@ -1,6 +1,8 @@
 // Test harness: one in-process StoreServer stand-in for the whole run, and per test a fresh Unity stand-in with the
 // scenes of examples/Player and the project's statics back at their start values.
 using System;
+using System.IO;
+using System.IO.Compression;
 using Newtonsoft.Json.Linq;
 using Player;
 using Render;
@@ -72,6 +74,19 @@ namespace Game.Tests
             SceneManager.LoadScene("Render");
             Until(() => RenderScene.app != null && Find("Loading") == null);
             return RenderScene.app;
+        }
+
+        /// <summary>An asset bundle holding the game and the named files of the showcase game's web folder.</summary>
+        public static AssetBundle Bundle(JObject game, params string[] assets)
+        {
+            string path = Path.Combine(Application.persistentDataPath, "test.ab");
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                using (var writer = new StreamWriter(zip.CreateEntry("Assets/AssetBundleResources/game.json").Open())) writer.Write(game.ToString());
+                foreach (string asset in assets)
+                    zip.CreateEntryFromFile(Path.Combine(AppContext.BaseDirectory, "data", "store/11111111-1111-4111-8111-111111111111/official_app/web", asset), "Assets/AssetBundleResources/" + asset);
+            }
+            return AssetBundle.LoadFromFile(path);
         }
 
         public static bool Until(Func<bool> condition, float maxRealSeconds = 10) => Host.RunUntil(condition, maxRealSeconds);

@@ -48,6 +48,11 @@ namespace Game.Tests
             Assert.Equal("i", Next("c"));
             Assert.Equal("s3", Next("gc"));
             Assert.Null(Next("s3"));
+
+            // a scene without seq counts as seq 0, stored or not
+            game = new Render.Models.Game(GameJson("{uuid:'a'}," + SceneJson("b", 1)));
+            Assert.Equal("b", Next("a"));
+            Assert.Equal("b", (string)game.NextScene(new JObject { ["uuid"] = "x" })["uuid"]);
         }
     }
 }

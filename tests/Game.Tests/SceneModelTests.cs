@@ -135,7 +135,8 @@ namespace Game.Tests
         {
             var props = "before_mount:[{type:'prop',to:'calc',from:{from:'=${score}*2'}},{type:'prop',to:'cmp',from:{from:'=${score}>2'}},"
                 + "{type:'prop',to:'cat',from:{from:'=\"Hi \"&\"${name}\"'}}]";
-            Play(GameJson(SceneJson("s1", 0, props + ",elements:[" + Text("t1", "${calc}|${cmp}|${cat}") + ","
+            // a declared prop with no default and no parameter is null
+            Play(GameJson(SceneJson("s1", 0, props + ",props:{none:{}},elements:[" + Text("t1", "${calc}|${cmp}|${cat}") + ","
                 + Text("t2", "/getDbValueByPagination(names,1,2,1)") + "]"), "db:{score:3,name:'Ann',names:['x','y','z']},"));
 
             Assert.True(Harness.Until(() => Shown("s1", "t2") != null));
@@ -162,6 +163,62 @@ namespace Game.Tests
             Harness.Run(0.3f);
             Click("s1", "empty");
             Assert.Null(Db.HasSaveKey("1"));
+        }
+
+        [Fact]
+        public void SaveSlotKeysWithQuotesTemplatesOrNone()
+        {
+            Play(GameJson(SceneJson("s1", 0, "before_mount:[{type:'prop',to:'slot',from:{from:'A'}}],elements:[{_cid:'pic',type:'img',url:'images/star.png',"
+                + "style:{left:0,top:300,width:50,height:50}}," + Text("quote", "quote") + "," + Text("none", "none") + "," + Text("slot", "slot") + "],created_bind:["
+                + Bind("quote", Sys("save", "Bo\\'s")) + "," + Bind("none", "{type:'sys',command:'save',args:{}}") + ","
+                + Bind("slot", Sys("save", "$${slot}") + ",{type:'prop',to:'slot',from:{from:'B'}}") + "]")));
+            Harness.Run(0.3f);
+
+            Click("s1", "quote");
+            Assert.True(Harness.Until(() => Db.HasSaveKey("Bo's") != null));
+            // with no background the snapshot is the first image
+            Assert.Equal("images/star.png", (string)Db.HasSaveKey("Bo's")["snapshot"]);
+
+            Click("s1", "none");
+            Harness.Run(0.3f);
+            Click("s1", "none");
+            Assert.True(Harness.Until(() => Db.HasSaveKey("") != null));
+            Harness.Run(0.3f);
+            Assert.Equal(2, ((JArray)Db.GetDao("sys", "save").Get()).Count);
+
+            Click("s1", "slot");
+            Harness.Run(0.3f);
+            Click("s1", "slot");
+            Assert.True(Harness.Until(() => Db.HasSaveKey("A") != null && Db.HasSaveKey("B") != null));
+        }
+
+        [Fact]
+        public void DelayedJobRunsAfterItsDelay()
+        {
+            Play(GameJson(SceneJson("s1", 0, "mounted:[{type:'db',to:'late',from:{from:'yes'},delay:500}," + DbJob("now", "yes") + "]")));
+
+            Assert.True(Harness.Until(() => (string)Db.Get("now") == "yes"));
+            Assert.Null(Db.Get("late"));
+            Assert.True(Harness.Until(() => (string)Db.Get("late") == "yes"));
+        }
+
+        [Fact]
+        public void PluginJobFormatsItsParamsFromTheCurrentProps()
+        {
+            Play(GameJson(SceneJson("s1", 0, "before_mount:[{type:'prop',to:'who',from:{from:'A'}}],elements:[" + Text("open", "open") + "],created_bind:["
+                + Bind("open", "{type:'plugin',action:'open',to:'pl',params:{msg:'$Hi ${who}'}},{type:'prop',to:'who',from:{from:'B'}}") + "]"),
+                "plugins:[{id:'pl',uuid:'pl',props:{msg:{default:''}},elements:[" + Text("m", "${msg}") + "],created_bind:["
+                + Bind("m", "{type:'plugin',action:'close',to:'pl'}") + "]}],"));
+            Harness.Run(0.3f);
+
+            Click("s1", "open");
+            Assert.True(Harness.Until(() => Shown("pl", "m") == "Hi A"));
+            Harness.Run(0.3f);
+            Click("pl", "m");
+            Assert.True(Harness.Until(() => Harness.Find("SceneCanvas/pl") == null || Shown("pl", "m") == null));
+            Harness.Run(0.3f);
+            Click("s1", "open");
+            Assert.True(Harness.Until(() => Shown("pl", "m") == "Hi B"));
         }
 
         [Fact]

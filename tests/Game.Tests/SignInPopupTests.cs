@@ -73,6 +73,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LanguageChosenOnlineAfterAnOfflineStartShowsNoPopup()
+        {
+            Harness.Reset("steam");
+            Application.internetReachability = NetworkReachability.NotReachable;
+            Harness.Play(ViewTests.Game(ViewTests.Scene("home", 0, @"elements:[{_cid:'en',type:'text',text:'English',style:{left:0,top:0,width:300,fontSize:20}}],
+                created_bind:[{type:'bind',event:'click',element:'en',jobs:[{type:'sys',command:'language',args:{code:'en'}},{type:'db',to:'chosen',from:{from:'yes'}}]}]"),
+                ",store:{id:1,game_pack_type:'official_app'}"));
+            Harness.Run(0.3f);
+
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            Assert.True(Host.Click("SceneCanvas/home/Canvas/GeText:en"));
+            Assert.True(Harness.Until(() => (string)Render.Models.Db.Get("chosen") == "yes"));
+            Assert.False(PopupSigninSignup.Singleton.isActive);
+        }
+
+        [Fact]
         public void LanguagePickerThenTheAdvertisementClosedWithItsX()
         {
             Harness.Reset("steam");

@@ -63,6 +63,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LayoutAndTextStyleFollowTheConfig()
+        {
+            Harness.Reset();
+            Screen.SetResolution(1024, 768, FullScreenMode.Windowed);
+            Harness.Play(Game(Scene("s1", 0, @"elements:[
+                {_cid:'q',type:'text',text:'Q',style:{left:0,top:0,width:300,fontSize:20,anchor:[0,0.25]}},
+                {_cid:'b',type:'text',text:'B',style:{left:0,top:50,width:300,fontSize:20,fontWeight:'bold'}},
+                {_cid:'bi',type:'text',text:'BI',style:{left:0,top:100,width:300,fontSize:20,fontStyle:'italic',fontWeight:'bold'}},
+                {_cid:'a',type:'text',text:'A',style:{left:0,top:150,width:300,fontSize:20,color:'rgba(255,255,255,0.5)',alpha:0.8}}]")));
+
+            // a 16:9 scene on a 4:3 screen is scaled to the screen's width
+            Assert.Equal(0, Get<CanvasScaler>("SceneCanvas/s1").matchWidthOrHeight);
+            Assert.True(Harness.Until(() => Get<Text>(El("s1", "GeText:a/Text"))?.font != null));
+            Assert.Equal(new Vector2(0, 0.75f), Get<RectTransform>(El("s1", "GeText:q")).pivot);
+            Assert.Equal(FontStyle.Bold, Get<Text>(El("s1", "GeText:b/Text")).fontStyle);
+            Assert.Equal(FontStyle.BoldAndItalic, Get<Text>(El("s1", "GeText:bi/Text")).fontStyle);
+            Assert.Equal(0.8f, Get<CanvasGroup>(El("s1", "GeText:a")).alpha, 3);
+        }
+
+        [Fact]
         public void TextTypesOutWithTypeWriter()
         {
             Harness.Reset();
@@ -88,6 +108,24 @@ namespace Game.Tests
 
             Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeComponent:g/GeSprite:gi"))?.sprite != null));
             Assert.True(Harness.Until(() => Harness.Text(El("s1", "GeComponent:c/GeText:name")) == "Hi Ann"));
+        }
+
+        [Fact]
+        public void ComponentJobsStopWithTheirScene()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0, "elements:[{_cid:'c',type:'component',from:'ticker',style:{left:0,top:0,width:400,height:200}}]")
+                + "," + Scene("s2", 1, "elements:[{_cid:'b',type:'text',text:'B',style:{left:0,top:0,width:300,fontSize:20}},"
+                    + "{_cid:'b2',type:'text',text:'B',style:{left:0,top:0,width:300,fontSize:20}}]"),
+                @",components:[{id:'ticker',meta:{editorConfig:{width:400,height:200}},elements:[{_cid:'n',type:'text',text:'start',style:{left:0,top:0,width:300,fontSize:20}}],
+                    data:{jobs:[{type:'element',element:'n',action:'replace',payload:{text:'tick'},repeat:-1,delay:100}]}}]"));
+            Assert.True(Harness.Until(() => Harness.Text(El("s1", "GeComponent:c/GeText:n")) == "tick"));
+
+            Assert.True(Click("SceneCanvas/s1"));
+            Assert.True(Harness.Until(() => Harness.Text(El("s2", "GeText:b")) == "B" && Harness.Text(El("s2", "GeText:b2")) == "B"));
+            // the first text takes the pooled view of the component's child: a job left running would lay it out as that child
+            RectTransform b = Get<RectTransform>(El("s2", "GeText:b")), b2 = Get<RectTransform>(El("s2", "GeText:b2"));
+            Assert.False(Harness.Until(() => b.anchoredPosition != b2.anchoredPosition, 1));
         }
 
         [Fact]
@@ -211,6 +249,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void PausedRepeatingSoundStaysPaused()
+        {
+            Harness.Reset();
+            // from a bundle the element job's new sound plays its clip at once, so the pause finds it playing
+            Harness.Play(null, null, Harness.Bundle(Game(Scene("s1", 0, @"elements:[{_cid:'v',type:'voice',url:'audio/voice.wav',autoplay:true,repeat:100},
+                {_cid:'p',type:'btn',url:'images/button.png',text:'Pause',style:{left:0,top:0,width:300,height:60}}],
+                created_bind:[{type:'bind',event:'click',element:'p',jobs:[{type:'element',element:'v',action:'pause',payload:{isActive:true}}]}]")),
+                "audio/voice.wav", "images/button.png"));
+
+            Assert.True(Harness.Until(() => Get<AudioSource>("GeAudio:voice-v")?.isPlaying == true));
+            Assert.True(Click(El("s1", "GeButton:p")));
+            Assert.False(Harness.Until(() => Get<AudioSource>("GeAudio:voice-v").isPlaying, 1));
+        }
+
+        [Fact]
         public void AudioMadeByAnElementJobIsNotReplayedByLaterClicks()
         {
             Harness.Reset();
@@ -293,10 +346,15 @@ namespace Game.Tests
             Harness.Play(Game(Scene("s1", 0, @"elements:[
                 {_cid:'a',type:'text',text:'A',style:{left:100,top:100,width:50,fontSize:20},
                     effects:[{type:'animate',for:'move',tweenConfig:{delay:0,duration:300,props:{x:200,y:50}}}]},
+                {_cid:'p',type:'text',text:'P',style:{left:100,top:100,width:50,fontSize:20},
+                    effects:[{type:'animate',for:'move',tweenConfig:{delay:0,duration:300,props:{x:'50%'}}}]},
                 {_cid:'b',type:'text',text:'B',style:{left:100,top:100,width:50,fontSize:20}}]")));
             RectTransform a = Get<RectTransform>(El("s1", "GeText:a")), b = Get<RectTransform>(El("s1", "GeText:b"));
+            RectTransform p = Get<RectTransform>(El("s1", "GeText:p"));
 
             Assert.True(Harness.Until(() => a.anchoredPosition.x - b.anchoredPosition.x == 200));
+            // a percent offset is that share of the element's own x
+            Assert.True(Harness.Until(() => Math.Abs(p.anchoredPosition.x - b.anchoredPosition.x * 1.5f) < 0.01f));
             Harness.Run(0.5f);
             Assert.Equal(200, a.anchoredPosition.x - b.anchoredPosition.x);
             Assert.Equal(-50, a.anchoredPosition.y - b.anchoredPosition.y, 0);
@@ -361,15 +419,31 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LoadingIndicatorShowsItsSquares()
+        {
+            Harness.Reset();
+            Harness.Play(Game(Scene("s1", 0)));
+            Assert.Null(Harness.Find("Popup/PopupLoading"));
+
+            Render.View.Popup.PopupLoading.Singleton.Display(true);
+            Assert.True(Harness.Until(() => Harness.Find("Popup/PopupLoading/Square3") != null));
+            Render.View.Popup.PopupLoading.Singleton.Display(false);
+            Assert.Null(Harness.Find("Popup/PopupLoading"));
+        }
+
+        [Fact]
         public void MissingAssetLeavesTheSceneRunning()
         {
             Harness.Reset();
             Harness.Play(Game(Scene("s1", 0, @"elements:[
                 {_cid:'gone',type:'img',url:'images/missing.png',style:{left:0,top:0,width:50,height:50}},
-                {_cid:'ok',type:'img',url:'images/star.png',style:{left:0,top:0,width:50,height:50}}]") + "," + Scene("s2", 1)), Web);
+                {_cid:'ok',type:'img',url:'images/star.png',style:{left:0,top:0,width:50,height:50}},
+                {_cid:'nb',type:'btn',url:'images/missing.png',text:'Go',style:{left:0,top:100}}]") + "," + Scene("s2", 1)), Web);
 
             Assert.True(Harness.Until(() => Get<Image>(El("s1", "GeSprite:ok"))?.sprite != null));
             Assert.Null(Get<Image>(El("s1", "GeSprite:gone")).sprite);
+            // a button sized by a sprite it has not got still shows its label
+            Assert.Equal("Go", Harness.Text(El("s1", "GeButton:nb") + "/GeText:ButtonText"));
             Assert.True(Click("SceneCanvas/s1"));
             Assert.True(Harness.Until(() => Shown("s2")));
         }
