@@ -71,7 +71,8 @@ namespace Game.Tests
                 {_cid:'q',type:'text',text:'Q',style:{left:0,top:0,width:300,fontSize:20,anchor:[0,0.25]}},
                 {_cid:'b',type:'text',text:'B',style:{left:0,top:50,width:300,fontSize:20,fontWeight:'bold'}},
                 {_cid:'bi',type:'text',text:'BI',style:{left:0,top:100,width:300,fontSize:20,fontStyle:'italic',fontWeight:'bold'}},
-                {_cid:'a',type:'text',text:'A',style:{left:0,top:150,width:300,fontSize:20,color:'rgba(255,255,255,0.5)',alpha:0.8}}]")));
+                {_cid:'a',type:'text',text:'A',style:{left:0,top:150,width:300,fontSize:20,color:'rgba(255,255,255,0.5)',alpha:0.8}},
+                {_cid:'k',type:'btn',text:'K',style:{left:0,top:200,width:100,height:40}}]")));
 
             // a 16:9 scene on a 4:3 screen is scaled to the screen's width
             Assert.Equal(0, Get<CanvasScaler>("SceneCanvas/s1").matchWidthOrHeight);
@@ -80,6 +81,10 @@ namespace Game.Tests
             Assert.Equal(FontStyle.Bold, Get<Text>(El("s1", "GeText:b/Text")).fontStyle);
             Assert.Equal(FontStyle.BoldAndItalic, Get<Text>(El("s1", "GeText:bi/Text")).fontStyle);
             Assert.Equal(0.8f, Get<CanvasGroup>(El("s1", "GeText:a")).alpha, 3);
+            // a button's label keeps the default size and colour its style leaves out
+            Text k = Get<Text>(El("s1", "GeButton:k/GeText:ButtonText/Text"));
+            Assert.Equal(16, k.fontSize);
+            Assert.Equal(new Color(0, 0, 0, 1), k.color);
         }
 
         [Fact]
