@@ -76,7 +76,7 @@ public class RenderScene : MonoBehaviour
     {
         if (bundle == null && gameData == null)
         {
-            Debug.LogError("bundle and gaomeData are null");
+            Debug.LogError("bundle and gameData are null");
             return;
         }
 

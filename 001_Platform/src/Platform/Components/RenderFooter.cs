@@ -20,23 +20,23 @@ namespace Platform.Components {
 
       if (Button1 != null && Button1.GetComponent<UnityEngine.UI.Button>() != null) {
           Button1.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => {
-            ClickLisenter("Main");
+            ClickListener("Main");
           });
       }
       if (Button2 != null && Button2.GetComponent<UnityEngine.UI.Button>() != null) {
           Button2.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => {
-            ClickLisenter("Category");
+            ClickListener("Category");
           });
       }
       if (Button3 != null && Button3.GetComponent<UnityEngine.UI.Button>() != null) {
         Button3.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => {
-          ClickLisenter("My");
+          ClickListener("My");
         });
       }
 
       if (Button5 != null && Button5.GetComponent<UnityEngine.UI.Button>() != null) {
         Button5.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => {
-          ClickLisenter("PersonalCenter");
+          ClickListener("PersonalCenter");
         });
       }
     }
@@ -44,7 +44,7 @@ namespace Platform.Components {
     /// <summary>
     /// The listener is async void, so an exception from SetPage is not observed by the button.
     /// </summary>
-    private async void ClickLisenter (string page) {
+    private async void ClickListener (string page) {
       await Platform.Store.Broadcast.Page.SetPage(page);
     }
   }

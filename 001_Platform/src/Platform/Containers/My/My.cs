@@ -106,14 +106,14 @@ namespace Platform.Containers.My {
 
       // Render Item list
       for(int i = 0; i < apps.Count; i++) {
-        string uuid = (string)global::Render.Utils.JSON.Get(apps, $"[{i}].uuid");
-        string name = (string)global::Render.Utils.JSON.Get(apps, $"[{i}].name");
-        string src = (string)global::Render.Utils.JSON.Get(apps, $"[{i}].src");
+        string uuid = (string)JSON.Get(apps, $"[{i}].uuid");
+        string name = (string)JSON.Get(apps, $"[{i}].name");
+        string src = (string)JSON.Get(apps, $"[{i}].src");
 
         float posy = i * 100;
 
         // Create Prefabs
-        GameObject SpawnedItem = UnityEngine.Object.Instantiate((UnityEngine.Object)Resources.Load("Prefabs/Item")) as GameObject;
+        GameObject SpawnedItem = UnityEngine.Object.Instantiate(Resources.Load("Prefabs/Item")) as GameObject;
         // Row i is placed at y = -100*i. SetParent with false then keeps this as the local
         // position under SpawnPoint.
         SpawnedItem.transform.SetPositionAndRotation(new Vector2(SpawnedItem.transform.position.x, -posy), SpawnedItem.transform.rotation);
