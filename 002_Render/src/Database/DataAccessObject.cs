@@ -196,7 +196,7 @@ namespace Render.Database
         {
             // Conditions become a JSONPath filter ANDed together, e.g. {"id":3,"key":"a"} gives
             // $[?(@.id==3 && @.key=='a')].
-            var keys = new string[conditions.Children<JProperty>().Count()];
+            var clauses = new string[conditions.Children<JProperty>().Count()];
             var i = 0;
             foreach (JProperty jp in conditions.Children<JProperty>())
             {
@@ -216,17 +216,14 @@ namespace Render.Database
                     // Backslashes and quotes are escaped, so the value stays one quoted string.
                     value = $"'{jp.Value.ToString().Replace("\\", "\\\\").Replace("'", "\\'")}'";
                 }
-                keys[i] = $"@.{jp.Name}=={value}";
+                clauses[i] = $"@.{jp.Name}=={value}";
                 i++;
             }
-            var query = string.Join(" && ", keys);
+            var query = string.Join(" && ", clauses);
             var selectTokens = o.SelectTokens($"$[?({query})]").ToList();
             // No match returns null rather than throwing.
             if (selectTokens.Count < 1) return null;
-            JObject jToken = (JObject)selectTokens[0];
-            if (jToken == null) return null;
-
-            return jToken;
+            return (JObject)selectTokens[0];
         }
 
         

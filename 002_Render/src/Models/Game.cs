@@ -267,7 +267,7 @@ namespace Render.Models
 
                 if (sameObj != null)
                 {
-                    Utils.JSON.Merge((JObject)el, (JObject)sameObj);
+                    Utils.JSON.Merge((JObject)el, sameObj);
                     // Remembers scene items that were merged into a template item, so the
                     // originals can be removed below and do not show up twice.
                     keepExtraElements.Add(sameObj);
@@ -337,7 +337,6 @@ namespace Render.Models
         private JObject SetTheme(JObject theme, JObject scene)
         {
             JArray elements = (JArray)scene.GetValue("elements");
-            int originalOrderIndex = 0;
             JArray newElements = new JArray();
 
             foreach (var el in elements)
@@ -377,7 +376,6 @@ namespace Render.Models
                 }
 
                 newElements.Add(newEl);
-                originalOrderIndex++;
 
             }
 
@@ -481,8 +479,6 @@ namespace Render.Models
             string uuid = (string)Utils.JSON.Get(scene, "uuid");
             string parent_uuid = (string)Utils.JSON.Get(scene, "parent_uuid");
 
-            JObject ret = new JObject();
-
             seq = seq + 1;
 
             string sceneType = (string)Utils.JSON.Get(scene, "type");
@@ -494,8 +490,6 @@ namespace Render.Models
                 seq = 0;
                 parent_uuid = uuid;
             }
-            ret["seq"] = seq;
-            ret["parent_uuid"] = parent_uuid;
 
 
             JObject targetScene = null;
@@ -528,16 +522,15 @@ namespace Render.Models
                 }
 
                 // if the parent's parent is an options or if scene, we continue from that scene
-                JObject hasParentNextScene = FindSceneByUuid((string)parentScene["parent_uuid"]);
+                JObject grandparentScene = FindSceneByUuid((string)parentScene["parent_uuid"]);
 
-                // This local array hides the scenes field for the rest of this block.
-                string[] scenes = { "options", "if" };
+                string[] branchTypes = { "options", "if" };
 
                 // When the grandparent is an options or if scene, moving on goes past that branch
                 // scene instead of to the parent's sibling.
-                if (hasParentNextScene != null && scenes.Contains((string)hasParentNextScene["type"]))
+                if (grandparentScene != null && branchTypes.Contains((string)grandparentScene["type"]))
                 {
-                    return NextScene(hasParentNextScene);
+                    return NextScene(grandparentScene);
                 }
 
                 // The parent is passed with runFolder false when it is a folder, so the search
@@ -570,8 +563,8 @@ namespace Render.Models
             // Default and folder scenes continue in sequence. The type is matched with Contains,
             // so for example "folder_x" also counts. Other scene types have their jump targets
             // collected from the lifecycle jobs.
-            string scName = (scene.GetValue("type"))?.ToString() ?? "";
-            if (scName.Contains("default") || scName.Contains("folder"))
+            string sceneType = (scene.GetValue("type"))?.ToString() ?? "";
+            if (sceneType.Contains("default") || sceneType.Contains("folder"))
             {
                 JObject nextScene = NextScene(scene);
                 if (nextScene != null)

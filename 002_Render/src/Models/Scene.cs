@@ -110,15 +110,15 @@ namespace Render.Models
                             // Both the float and the truncated int forms are tried, because
                             // integer elements were stored as int: for aNum 3.0, the int 3 matches
                             // an element added as 3.
-                            var indexStr = bArr.ToList().IndexOf(aNum);
-                            var indexNum = bArr.ToList().IndexOf((int)aNum);
-                            return indexStr >= 0 || indexNum >= 0;
+                            var indexFloat = bArr.ToList().IndexOf(aNum);
+                            var indexInt = bArr.ToList().IndexOf((int)aNum);
+                            return indexFloat >= 0 || indexInt >= 0;
                         }
                     case "notIn":
                         {
-                            var indexStr = bArr.ToList().IndexOf(aNum);
-                            var indexNum = bArr.ToList().IndexOf((int)aNum);
-                            return (indexStr < 0) && (indexNum < 0);
+                            var indexFloat = bArr.ToList().IndexOf(aNum);
+                            var indexInt = bArr.ToList().IndexOf((int)aNum);
+                            return (indexFloat < 0) && (indexInt < 0);
                         }
                     case "=":
                         // Float equality is exact, so values produced by arithmetic such as

@@ -56,25 +56,25 @@ namespace Render.Models
                             .Cast<Match>()
                             .Select(m => m.Value))
                     {
-                        var temp = Db.Get(key, needTranslate);
-                        if (temp != null)
+                        var dbValue = Db.Get(key, needTranslate);
+                        if (dbValue != null)
                         {
-                            parameters[key] = temp;
+                            parameters[key] = dbValue;
                         }
                     }
 
-                    result = replacePattern.Replace(body, match1 =>
+                    result = replacePattern.Replace(body, match =>
                     {
-                        var key1 = match1.Groups[1].Value;
+                        var key = match.Groups[1].Value;
                         // A dotted key without brackets is looked up as one literal property name,
                         // e.g. ['a.b'], not as a nested path.
-                        if (key1.Contains(".") && !key1.Contains("["))
+                        if (key.Contains(".") && !key.Contains("["))
                         {
-                            return (string)JSON.Get(parameters, "['" + key1 + "']");
+                            return (string)JSON.Get(parameters, "['" + key + "']");
                         }
-                        var value1 = JSON.Get(parameters, key1 ?? "");
+                        var value = JSON.Get(parameters, key ?? "");
 
-                        if (value1 is JArray)
+                        if (value is JArray)
                         {
                             // This array form joins its items with no separator and escapes
                             // commas, which matches what GetRandomStringFromArray expects to
@@ -82,7 +82,7 @@ namespace Render.Models
                             if (arrayFlagAndEscape)
                             {
                                 var outStr = "";
-                                foreach (JValue v in value1)
+                                foreach (JValue v in value)
                                 {
                                     var valueStr = (string)v;
 
@@ -93,12 +93,12 @@ namespace Render.Models
                             }
                             else
                             {
-                                return string.Join<JToken>(",", value1);
+                                return string.Join<JToken>(",", value);
                             }
                         }
                         else
                         {
-                            return (string)value1;
+                            return (string)value;
                         }
                     });
                     break;
@@ -109,28 +109,28 @@ namespace Render.Models
                             .Cast<Match>()
                             .Select(m => m.Value))
                     {
-                        var temp = Db.Get(key, needTranslate);
-                        if (temp != null)
+                        var dbValue = Db.Get(key, needTranslate);
+                        if (dbValue != null)
                         {
-                            parameters[key] = temp;
+                            parameters[key] = dbValue;
                         }
                     }
 
-                    result = replacePattern.Replace(body, match1 =>
+                    result = replacePattern.Replace(body, match =>
                     {
-                        var key1 = match1.Groups[1].Value;
-                        if (key1.Contains(".") && !key1.Contains("["))
+                        var key = match.Groups[1].Value;
+                        if (key.Contains(".") && !key.Contains("["))
                         {
-                            return (string)JSON.Get(parameters, "['" + key1 + "']");
+                            return (string)JSON.Get(parameters, "['" + key + "']");
                         }
-                        var value1 = JSON.Get(parameters, key1 ?? "");
+                        var value = JSON.Get(parameters, key ?? "");
 
-                        if (value1 is JArray)
+                        if (value is JArray)
                         {
                             if (arrayFlagAndEscape)
                             {
                                 var outStr = "";
-                                foreach (JValue v in value1)
+                                foreach (JValue v in value)
                                 {
                                     var valueStr = (string)v;
 
@@ -141,12 +141,12 @@ namespace Render.Models
                             }
                             else
                             {
-                                return string.Join<JToken>(",", value1);
+                                return string.Join<JToken>(",", value);
                             }
                         }
                         else
                         {
-                            return (string)value1;
+                            return (string)value;
                         }
                     });
 
@@ -188,11 +188,11 @@ namespace Render.Models
                         break;
                     }
 
-                    var m1 = expression.Match(body);
-                    var func = m1.Groups[1].ToString();
+                    var call = expression.Match(body);
+                    var func = call.Groups[1].ToString();
                     // Arguments are split on every comma, including commas inside quotes, and each
                     // one is expanded as a '$' template.
-                    var args = m1.Groups[2]
+                    var args = call.Groups[2]
                         .ToString()
                         .Split(',')
                         .Select(arg =>
@@ -213,10 +213,10 @@ namespace Render.Models
                         })
                         .ToArray(); // 参数数组，均为string类型
 
-                    var typeString = Type.GetType("Render.Models.TypeStringFunc");
+                    var funcType = Type.GetType("Render.Models.TypeStringFunc");
                     // The function must exist as a capitalised method on TypeStringFunc. Dispatch
                     // itself goes through Invoke's switch, which returns "" for unlisted names.
-                    var mi = typeString.GetMethod(func[0].ToString().ToUpper() + func.Substring(1));
+                    var mi = funcType.GetMethod(func[0].ToString().ToUpper() + func.Substring(1));
                     if (mi == null)
                     {
                         break;

@@ -7,7 +7,6 @@ using Render.Database.Sys;
 using Render.Models;
 using Render.Utils;
 using UnityEngine;
-using LogUtils = UnityEngine.Debug;
 
 #if UNITY_EDITOR
 using UnityEditor;
@@ -50,8 +49,8 @@ namespace Render.Models
         {
             var _index = (page - 1) * pageSize + index;
 
-            var skuName = (string)Db.Get(dbPath + "." + _index);
-            return skuName ?? "";
+            var value = (string)Db.Get(dbPath + "." + _index);
+            return value ?? "";
         }
 
         // One generator for every pick, so picks made close together differ.

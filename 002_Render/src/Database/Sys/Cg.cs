@@ -47,13 +47,13 @@ namespace Render.Database.Sys
         {
             var env = new Env();
             // Env row 1 with cg == 1 unlocks every entry regardless of per-row state.
-            var symbol = env.FindOne(new JObject() { ["id"] = 1 });
-            int eff = 0;
-            if (symbol != null)
+            var envRow = env.FindOne(new JObject() { ["id"] = 1 });
+            int unlockAll = 0;
+            if (envRow != null)
             {
-                eff = JSON.IntGet(symbol, "cg");
+                unlockAll = JSON.IntGet(envRow, "cg");
             }
-            if (eff == 1) return true;
+            if (unlockAll == 1) return true;
             var row = FindById(id);
             // An id with no row counts as locked.
             if (row == null) return false;
