@@ -46,19 +46,19 @@ namespace Render.Components
                 var config = (JObject)item;
                 var effectConfig = (JObject)JSON.Get(config, "tweenConfig");
 
-                var obj = new JObject();
+                var mergedConfig = new JObject();
                 // The config's tweenConfig object is rewritten in place, so building an animation
                 // from the same parameters twice divides delay and duration by 1000 again.
                 var tweenConfig = FormattedTweenConfig(effectConfig, config, component, new JObject() { ["variables"] = variables });
 
-                JSON.Merge(obj, config);
-                JSON.Merge(obj, tweenConfig);
+                JSON.Merge(mergedConfig, config);
+                JSON.Merge(mergedConfig, tweenConfig);
 
                 var effectName = (string)JSON.Get(config, "for");
                 int duration;
                 // Duration is parsed as an int from the already converted seconds value; "0.5"
                 // fails to parse and leaves 0.
-                int.TryParse((string)JSON.Get(obj, "duration"), out duration);
+                int.TryParse((string)JSON.Get(mergedConfig, "duration"), out duration);
 
                 // _resetToEnd is false here for a newly constructed Animation, so this branch only
                 // matters if Init runs after CompleteAnim.
@@ -73,11 +73,11 @@ namespace Render.Components
                     component.GetGameObject().GetComponent<CanvasGroup>().alpha = Float.FromString((string)config.GetValue("fromAlpha"));
                 }
                 
-                var effect = AppendEffect(component, effectName, obj);
+                var effect = AppendEffect(component, effectName, mergedConfig);
                 if (effect != null) {
                     // Final values are written back to the component's configuration so later
                     // renders start from where the tween ended.
-                    effect.OnEffectCompleted += () => OnEffectCompleted(config, obj, component);
+                    effect.OnEffectCompleted += () => OnEffectCompleted(config, mergedConfig, component);
                 }
 
 
@@ -246,7 +246,7 @@ namespace Render.Components
 
             if (extendConfig.ContainsKey("scale"))
             {
-                var originScaleStr = ((object)extendConfig.GetValue("scale")).ToString();
+                var originScaleStr = extendConfig.GetValue("scale").ToString();
                 var scale = Float.FromString(originScaleStr);
 
                 // Only a percent scale is used; any non-percent scale falls back to 1, and a
@@ -292,7 +292,7 @@ namespace Render.Components
             // The counter is raised before Start so an effect that completes at once cannot drop
             // the count below zero.
             SetEffectWait();
-            effect.OnEffectCompleted += new Action(SetEffectComplete);
+            effect.OnEffectCompleted += SetEffectComplete;
             // The effect goes back to the factory pool after completion, so the reference must not
             // be used afterwards.
             effect.OnEffectCompleted += () => EffectFactory.Recycle(effect);

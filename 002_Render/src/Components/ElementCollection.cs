@@ -54,9 +54,9 @@ namespace Render.Components
             // groups. Entries are checked in dictionary order.
             foreach (var keyValue in _elements)
             {
-                string _cid = keyValue.Key;
+                string key = keyValue.Key;
                 Component com = keyValue.Value;
-                if (cid.Equals(_cid))
+                if (cid.Equals(key))
                 {
                     return com;
                 }

@@ -79,12 +79,11 @@ namespace Render.Components.Effects
 
         public Tween Start(Component component)
         {
-            string geType = component.GetGeType();
             // Fades the CanvasGroup, so the whole component fades, not just its colour.
-            CanvasGroup image = component.GetGameObject().GetComponent<CanvasGroup>();
+            CanvasGroup canvasGroup = component.GetGameObject().GetComponent<CanvasGroup>();
 
             LoopType loopType = LoopType.Restart;
-            Tween tween = image
+            Tween tween = canvasGroup
                 .DOFade(config.alpha, config.duration)
                 .SetDelay(config.delay);
             // A repeat of 0 means no SetLoops, so the tween plays once.

@@ -69,8 +69,6 @@ namespace Render.Components.Effects
                 OnEffectCompleted?.Invoke();
                 return null;
             }
-            float curX = rt.anchoredPosition.x;
-            float curY = rt.anchoredPosition.y;
             // The angle is an absolute, clockwise target: it is negated because Unity's z axis
             // turns counter-clockwise.
             Tween tween = rt.DORotate(new Vector3(0, 0, -1 * config.angle), config.duration);

@@ -29,10 +29,7 @@ namespace Render.Components.GameObjects
         private int _repeatCount = 0;
         private int interval = 100;
         private bool autoplay = true;
-        /// <summary>
-        /// Despite the name, this holds seconds per frame, not frames per second.
-        /// </summary>
-        private float frameRate = 10;
+        private float secondsPerFrame = 10;
 
         public GeAnimation(GeScene scene, JObject config)
         {
@@ -141,7 +138,7 @@ namespace Render.Components.GameObjects
             }
             // Converts milliseconds to seconds per frame. For example, an interval of 100 gives
             // 0.1 s, and 17 gives 0.017 s.
-            frameRate = 1f / (1000f / interval);
+            secondsPerFrame = 1f / (1000f / interval);
 
             // The delay is in milliseconds. isPlaying is set from a continuation task, not on the
             // main thread, and only when autoplay is true.
@@ -162,11 +159,11 @@ namespace Render.Components.GameObjects
             // Auto animate
             if (image.sprite != null && isPlaying)
             {
-                if (_deltaTime >= frameRate)
+                if (_deltaTime >= secondsPerFrame)
                 {
                     // Subtracting rather than resetting keeps the leftover time, so the frame
                     // timing does not drift.
-                    _deltaTime -= frameRate;
+                    _deltaTime -= secondsPerFrame;
                     _frameIndex++;
 
                     if (_frameIndex >= _animationFrames)

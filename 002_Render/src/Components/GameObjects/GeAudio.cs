@@ -21,7 +21,7 @@ namespace Render.Components.GameObjects
         {
             // The element type (for example a channel name) doubles as geType and selects the
             // system volume key in PatchConfig.
-            geType = (string)(config.GetValue("type"))?.ToString() ?? "audio";
+            geType = config.GetValue("type")?.ToString() ?? "audio";
             _config = config ?? new JObject();
             _scene = scene;
 

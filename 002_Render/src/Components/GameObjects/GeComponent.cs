@@ -177,7 +177,7 @@ namespace Render.Components.GameObjects {
             float delay = JSON.IntGet(job, "delay") / 1000f;
             int repeat = JSON.IntGet(job, "repeat");
             bool useAsync = JSON.BoolGet(job, "useAsync");
-            Action cb = new Action(() => {
+            Action cb = () => {
                 switch (type) {
                     case "if":
                         JArray ifJobs = Models.Scene.RunIfJobs(new JArray(job), props) ?? new JArray();
@@ -197,7 +197,7 @@ namespace Render.Components.GameObjects {
                             _componentConfig.elements);
                         break;
                 }
-            });
+            };
             // With no delay, no repeat and no async flag, the job runs synchronously inside
             // Render.
             if (repeat == 0 && delay == 0 && !useAsync) {

@@ -70,9 +70,9 @@ namespace Render.Components.GameObjects
             {
                 if (!changePosition)
                 {
-                    float lineHeight = _textConfig.height;
+                    float configHeight = _textConfig.height;
                     float fHeight = _textConfig.fontSize * 1.13f * lineCnt;
-                    if (fHeight < lineHeight) fHeight = lineHeight;
+                    if (fHeight < configHeight) fHeight = configHeight;
                     if (fHeight < textHeight && !"scroll".Equals(_textConfig.overflow)) height = textHeight;
                     else height = fHeight;
                     // Only the call after ForceUpdateCanvases passes true, so the stored height is
@@ -175,10 +175,10 @@ namespace Render.Components.GameObjects
                 bool changePosition = !_textConfig.isWebPosition;
                 // Per-line excess of the text over the config height, clamped at 0. It and half
                 // the height growth shift y when not web-positioned.
-                float lineHeight = (textHeight - _textConfig.height) / lineCnt;
+                float excessPerLine = (textHeight - _textConfig.height) / lineCnt;
                 float diff = height - _textConfig.height;
-                if (lineHeight < 0) lineHeight = 0;
-                if (!changePosition) _textConfig.y = _textConfig.y - lineHeight + (diff / 2f);
+                if (excessPerLine < 0) excessPerLine = 0;
+                if (!changePosition) _textConfig.y = _textConfig.y - excessPerLine + (diff / 2f);
 
                 Vector2 anchoredPosition = new Vector2(_textConfig.x, _textConfig.y);
                 if (_textConfig.isWebPosition) {
@@ -253,8 +253,7 @@ namespace Render.Components.GameObjects
             };
             OnCursorUp = e =>
             {
-                var color = _textConfig.color;
-                SetColor(color);
+                SetColor(_textConfig.color);
             };
             handler.OnCursorDown += OnCursorDown;
             handler.OnCursorUp += OnCursorUp;
