@@ -480,7 +480,7 @@ namespace Render
                             var targetId = (string)content["id"];
                             if (from.Equals(targetId))
                             {
-                                JSON.Merge((JObject)currentElement, (JObject)content.DeepClone());
+                                JSON.Merge(currentElement, (JObject)content.DeepClone());
                                 break;
                             }
                         }
@@ -695,21 +695,21 @@ namespace Render
             {
                 // The CG key is 1-based: key 1 selects cgs[0], and keys outside 1..Count are
                 // ignored.
-                var d2 = Number.FromString(JSON.Get(JSON.JObjectGet(body, "payload"), "key")?.ToString());
-                if (d2 <= 0)
+                var cgKey = Number.FromString(JSON.Get(JSON.JObjectGet(body, "payload"), "key")?.ToString());
+                if (cgKey <= 0)
                 {
                     return;
                 }
                 var game = model.GetGameJson();
                 var cgs = JSON.JArrayGet(game, "cg");
-                if (d2 > cgs.Count)
+                if (cgKey > cgs.Count)
                 {
                     return;
                 }
 
                 _isCgPlaying = true;
 
-                currentCg = JSON.JObjectGet(cgs[d2 - 1], "");
+                currentCg = JSON.JObjectGet(cgs[cgKey - 1], "");
 
                 // The db is reinstalled before the CG so that the replay starts from the game's
                 // initial values.
@@ -722,10 +722,10 @@ namespace Render
             m.Screen = (JObject body) =>
             {
                 JObject payload = JSON.JObjectGet(body, "payload");
-                var d2 = Number.FromString((string)payload.GetValue("type"));
+                var screenType = Number.FromString((string)payload.GetValue("type"));
                 var width = Number.FromString((string)payload.GetValue("width"));
                 var height = Number.FromString((string)payload.GetValue("height"));
-                switch (d2)
+                switch (screenType)
                 {
                     case 1:
                         // Type 1 uses the payload size in a window; type 2 keeps the current size

@@ -128,7 +128,7 @@ namespace Render.GenericUtils.FastEnum
         {
             // True only when every bit of flag is set in c. '^' binds more loosely than '&', which
             // gives (c & flag) ^ flag.
-            return ((byte)c & (byte)flag ^ (byte)flag) == 0;
+            return (c & flag ^ flag) == 0;
         }
         public static bool Exclude(this EParseCase c, EParseCase flag)
         {

@@ -70,7 +70,7 @@ namespace Render.View.LoadingView
                         // 32767 is the highest sorting order a canvas can take, so this overlay
                         // draws above other canvases.
                         canvas.sortingOrder = 32767;
-                        CanvasScaler canvasScaler = responderObject.AddComponent<CanvasScaler>();
+                        responderObject.AddComponent<CanvasScaler>();
 
                         // The Tip lookup in SetLang depends on the hierarchy path this produces:
                         // "LoadingView/LoadingCycle(Clone)/Tip".

@@ -70,13 +70,12 @@ namespace Render.View.Popup
 
 			for (int i = 0; i < squares.Count; i++)
 			{
-				int x = i;
 				// Later squares start sooner; with three squares the delays are 0.2, 0.1 and 0
 				// seconds.
 				float delay = (squares.Count - i - 1) * 0.1f;
 				// Starting alphas with three squares are 2/3, 1/3 and 0.
 				float alphaStart = (squares.Count - i - 1) * (1.0f / squares.Count);
-				RawImage img = squares[x];
+				RawImage img = squares[i];
 				
 				Transform t = img.transform;
 				

@@ -32,9 +32,9 @@ namespace Render.Scenes.Jobs.BindJob
             // CreatedBind.
             if (!string.IsNullOrWhiteSpace(component.parentId))
             {
-                foreach (JObject b in scene.model.CreatedBind)
+                foreach (JObject bind in scene.model.CreatedBind)
                 {
-                    string parentEl = (string)b.GetValue("element");
+                    string parentEl = (string)bind.GetValue("element");
 
                     if (component.parentId.Equals(parentEl))
                     {

@@ -15,7 +15,7 @@ namespace Render.Scenes.Jobs.PropJob
             var to = jsonConfig.GetValue("to")?.ToString() ?? "";
 
             // create a prop
-            scene.propsT[to] = scene.props[to] = (Newtonsoft.Json.Linq.JToken)TypeString.Stringlize(from, scene.GetProps());
+            scene.propsT[to] = scene.props[to] = TypeString.Stringlize(from, scene.GetProps());
 
             scene.needRenderAll = true;
         }

@@ -15,10 +15,10 @@ namespace Render.Scenes.Jobs.SysJob.Subjobs
             // On the scene with id "language", the scene also reinitialises itself with force set.
             if ("language".Equals(scene.GetId()))
             {
-                var jobject = NewNextParams();
-                jobject["action"] = "init";
-                jobject["payload"]["force"] = true;
-                scene.NextScene(new JObject(), jobject);
+                var nextParams = NewNextParams();
+                nextParams["action"] = "init";
+                nextParams["payload"]["force"] = true;
+                scene.NextScene(new JObject(), nextParams);
             }
         }
     }

@@ -9,21 +9,19 @@ namespace Render.Scenes.Jobs.SysJob.Subjobs
         {
             // Audio of types music, sound and voice is stopped before the scene is reinitialised
             // with force set.
-            var tempScene = scene;
-            var jsonObject = new JObject
+            GeSceneHelper.RunAudioJob(scene, new JObject
             {
                 ["job"] = new JObject
                 {
                     ["action"] = "stopTypeList",
                     ["payload"] = new JObject {["stopTypeList"] = new JArray {"music", "sound", "voice"}}
                 }
-            };
-            GeSceneHelper.RunAudioJob(tempScene, jsonObject);
+            });
 
-            var jobject = NewNextParams();
-            jobject["action"] = "init";
-            jobject["payload"]["force"] = true;
-            scene.NextScene(new JObject(), jobject);
+            var nextParams = NewNextParams();
+            nextParams["action"] = "init";
+            nextParams["payload"]["force"] = true;
+            scene.NextScene(new JObject(), nextParams);
         }
     }
 }

@@ -26,10 +26,10 @@ namespace Render.Scenes.Jobs.SysJob.Subjobs
             {
                 if (item.audioSource.isPlaying)
                 {
-                    var jsonObject = JSON.JObjectGet(item.GetConfig(), "oriConfig");
-                    if (jsonObject != null)
+                    var soundConfig = JSON.JObjectGet(item.GetConfig(), "oriConfig");
+                    if (soundConfig != null)
                     {
-                        sounds.Add(jsonObject);
+                        sounds.Add(soundConfig);
                     }
                 }
             }

@@ -54,7 +54,7 @@ namespace Render.Scenes.Jobs.SysJob.Subjobs
                 // objects and arrays pass through unchanged.
                 if (val.Type.Equals(JTokenType.String))
                 {
-                    args[key] = (JToken)TypeString.Stringlize(val.ToString(), scene.GetProps());
+                    args[key] = TypeString.Stringlize(val.ToString(), scene.GetProps());
                 }
             }
 
