@@ -92,9 +92,7 @@ namespace Render.Scenes
 
         public void CaptureScreenshot(string filename = "screenshot")
         {
-            string filePath = filename;
-
-            filePath = Path.Combine(Application.persistentDataPath, filename);
+            string filePath = Path.Combine(Application.persistentDataPath, filename);
             LogLog.Debug($"{uuid} CaptureScreenshot: {filePath}");
             ScreenCapture.CaptureScreenshot(filePath);
         }
@@ -102,9 +100,9 @@ namespace Render.Scenes
         public string GetCaptureScreenshot(string filename = "screenshot")
         {
             // Throws if no capture has been written under this name yet.
-            var b = System.IO.File.ReadAllBytes(Path.Combine(Application.persistentDataPath, filename));
+            var imageBytes = System.IO.File.ReadAllBytes(Path.Combine(Application.persistentDataPath, filename));
             Texture2D texture = new Texture2D(1, 1);
-            texture.LoadImage(b);
+            texture.LoadImage(imageBytes);
             // The thumbnail is one fifth of the current screen size. It is read back from the
             // saved file, so an earlier capture must have finished writing. Both textures are
             // freed once encoded.
@@ -122,12 +120,12 @@ namespace Render.Scenes
             UnityEngine.Color[] rpixels = result.GetPixels(0);
             // This simplifies to 1/targetWidth, mapping each target pixel to normalized source
             // coordinates. For example, a 384-wide target steps by 1/384.
-            float incX = (1.0f / (float)source.width) * ((float)source.width / targetWidth);
-            float incY = (1.0f / (float)source.height) * ((float)source.height / targetHeight);
+            float incX = (1.0f / source.width) * ((float)source.width / targetWidth);
+            float incY = (1.0f / source.height) * ((float)source.height / targetHeight);
 
             for (int px = 0; px < rpixels.Length; px++)
             {
-                rpixels[px] = source.GetPixelBilinear(incX * ((float)px % targetWidth), incY * ((float)Mathf.Floor(px / targetWidth)));
+                rpixels[px] = source.GetPixelBilinear(incX * ((float)px % targetWidth), incY * (Mathf.Floor(px / targetWidth)));
             }
 
             result.SetPixels(rpixels, 0);
@@ -185,12 +183,12 @@ namespace Render.Scenes
             isQuickAutoplay = false;
             _nextParams = null;
             exitTransitionSceneUuid = config.ContainsKey("exitTransitionSceneUuid") ? (String)config.GetValue("exitTransitionSceneUuid") : "";
-            foreach (JObject jObject in JSON.JArrayGet(this.config, "sounds"))
+            foreach (JObject sound in JSON.JArrayGet(this.config, "sounds"))
             {
-                string value = (string)jObject.GetValue("type");
-                if ("music".Equals(value))
+                string soundType = (string)sound.GetValue("type");
+                if ("music".Equals(soundType))
                 {
-                    this.externalSounds.Add(jObject);
+                    this.externalSounds.Add(sound);
                 }
             }
             _sceneViewObj = Render.View.ViewObjectManager.Get<GeSceneViewObject>();
@@ -235,7 +233,7 @@ namespace Render.Scenes
             exitTransitionJobs = new JArray();
             for (int i = 0; i < model.BeforeDestroy.Count; i++)
             {
-                if (((string)model.BeforeDestroy[i][(object)"type"]).Equals("sceneTransition"))
+                if (((string)model.BeforeDestroy[i]["type"]).Equals("sceneTransition"))
                 {
                     exitTransitionJobs.Add(model.BeforeDestroy[i]);
                 }
@@ -267,7 +265,7 @@ namespace Render.Scenes
             }
         }
 
-        private void Lifecycle2()
+        private void RunStateMachineLifecycle()
         {
             Render.Scenes.Lifecycle.SceneStateMachine sceneStateMachine = new Render.Scenes.Lifecycle.SceneStateMachine();
             sceneStateMachine.NextState(new Render.Scenes.Lifecycle.States.BeforeCreateState());
@@ -357,21 +355,21 @@ namespace Render.Scenes
         {
             // Watch and Mounted jobs are both scanned. A value used by a mounted job therefore
             // re-runs that job when it changes.
-            JArray jArray = model.Watch ?? new JArray();
-            JArray jArray2 = model.Mounted ?? new JArray();
-            JArray array = new JArray();
-            for (int i = 0; i < jArray.Count; i++)
+            JArray watchJobs = model.Watch ?? new JArray();
+            JArray mountedJobs = model.Mounted ?? new JArray();
+            JArray allJobs = new JArray();
+            for (int i = 0; i < watchJobs.Count; i++)
             {
-                array.Add(jArray[i]);
+                allJobs.Add(watchJobs[i]);
             }
-            for (int j = 0; j < jArray2.Count; j++)
+            for (int j = 0; j < mountedJobs.Count; j++)
             {
-                array.Add(jArray2[j]);
+                allJobs.Add(mountedJobs[j]);
             }
             // Extracts variable paths from templated strings, for example "${user.name}" yields
             // "user.name". Each path maps to the jobs that must re-run when that value changes.
             var varReg = new Regex(@"(?!\${)[a-zA-Z][\w./[\]]*(?=\})");
-            foreach (JObject item in array)
+            foreach (JObject item in allJobs)
             {
                 var watchPaths = new JArray();
                 string type = item.GetValue("type")?.ToString();
@@ -382,15 +380,13 @@ namespace Render.Scenes
                             var parameters = JSON.JObjectGet(item, "params");
                             foreach (KeyValuePair<string, JToken> kv in parameters)
                             {
-                                string key = kv.Key;
-                                JToken value2 = kv.Value;
-                                JTokenType value3 = value2.Type;
-                                if (value3.Equals(JTokenType.String) && varReg.IsMatch((string)value2))
+                                JToken value = kv.Value;
+                                if (value.Type.Equals(JTokenType.String) && varReg.IsMatch((string)value))
                                 {
-                                    var matchHas = varReg.Matches((string)value2);
-                                    var matchesArray = matchHas.Cast<Match>().Select(m => m.Value).ToArray();
+                                    var matches = varReg.Matches((string)value);
+                                    var matchedPaths = matches.Cast<Match>().Select(m => m.Value).ToArray();
 
-                                    foreach (string match in matchesArray)
+                                    foreach (string match in matchedPaths)
                                         watchPaths.Add(match);
                                 }
                             }
@@ -400,15 +396,15 @@ namespace Render.Scenes
                         {
 
                             var ifs = JSON.JArrayGet(item, "ifs");
-                            foreach (JToken item2 in ifs)
+                            foreach (JToken ifBranch in ifs)
                             {
-                                foreach (JObject finalCond in JSON.JArrayGet((JObject)item2, "conds"))
+                                foreach (JObject finalCond in JSON.JArrayGet((JObject)ifBranch, "conds"))
                                 {
-                                    string aFrom = (string)JSON.Get(finalCond, "a.from")?.ToString() ?? "";
-                                    string bFormAndClose = (string)JSON.Get(finalCond, "b.from")?.ToString() ?? "";
+                                    string aFrom = JSON.Get(finalCond, "a.from")?.ToString() ?? "";
+                                    string bFrom = JSON.Get(finalCond, "b.from")?.ToString() ?? "";
                                     var matchHasAFrom = varReg.Matches(aFrom);
                                     string[] matchesAFromArray = matchHasAFrom.Cast<Match>().Select(m => m.Value).ToArray();
-                                    var matchHasBFrom = varReg.Matches(bFormAndClose);
+                                    var matchHasBFrom = varReg.Matches(bFrom);
                                     string[] matchesBFromArray = matchHasBFrom.Cast<Match>().Select(m => m.Value).ToArray();
                                     foreach (string match in matchesAFromArray)
                                         watchPaths.Add(match);
@@ -424,41 +420,41 @@ namespace Render.Scenes
                             foreach (KeyValuePair<string, JToken> kv in payload)
                             {
                                 string key = kv.Key;
-                                JToken value2 = kv.Value;
+                                JToken value = kv.Value;
 
                                 switch (key)
                                 {
                                     case "url":
                                     case "text":
                                         {
-                                            string url = (string)value2;
+                                            string url = (string)value;
                                             if (string.IsNullOrEmpty(url))
                                             {
                                                 break;
                                             }
-                                            var matchHasCondFrom = varReg.Matches(url);
+                                            var matches = varReg.Matches(url);
                                             // 提取匹配结果
-                                            var matchesCondFrom = matchHasCondFrom.Cast<Match>().Select(m => m.Value).ToArray();
+                                            var matchedPaths = matches.Cast<Match>().Select(m => m.Value).ToArray();
 
-                                            foreach (string match in matchesCondFrom)
+                                            foreach (string match in matchedPaths)
                                                 watchPaths.Add(match);
 
                                         }
                                         break;
                                     case "style":
                                         {
-                                            var style = (JObject)value2;
+                                            var style = (JObject)value;
                                             foreach (KeyValuePair<string, JToken> sv in style)
                                             {
                                                 JToken styleValue = sv.Value;
                                                 JTokenType styleType = styleValue.Type;
                                                 if (styleType.Equals(JTokenType.String) && varReg.IsMatch((string)styleValue))
                                                 {
-                                                    var matchHasCondFrom = varReg.Matches((string)styleValue);
+                                                    var matches = varReg.Matches((string)styleValue);
                                                     // 提取匹配结果
-                                                    var matchesCondFrom = matchHasCondFrom.Cast<Match>().Select(m => m.Value).ToArray();
+                                                    var matchedPaths = matches.Cast<Match>().Select(m => m.Value).ToArray();
 
-                                                    foreach (string match in matchesCondFrom)
+                                                    foreach (string match in matchedPaths)
                                                         watchPaths.Add(match);
                                                 }
                                             }
@@ -466,23 +462,22 @@ namespace Render.Scenes
                                         break;
                                     case "effects":
                                         {
-                                            var effectJArray = (JArray)value2;
+                                            var effectJArray = (JArray)value;
                                             foreach (JToken effect in effectJArray)
                                             {
                                                 var effectJObject = (JObject)effect;
                                                 var tweenConfigProps = JSON.JObjectGet(effectJObject, "tweenConfig.props");
                                                 foreach (KeyValuePair<string, JToken> kv3 in tweenConfigProps)
                                                 {
-                                                    string key3 = kv3.Key;
-                                                    JToken value3 = kv3.Value;
-                                                    JTokenType styleType = value3.Type;
-                                                    if (styleType.Equals(JTokenType.String) && varReg.IsMatch((string)value3))
+                                                    JToken propValue = kv3.Value;
+                                                    JTokenType propValueType = propValue.Type;
+                                                    if (propValueType.Equals(JTokenType.String) && varReg.IsMatch((string)propValue))
                                                     {
-                                                        var matchHasCondFrom = varReg.Matches((string)value3);
+                                                        var matches = varReg.Matches((string)propValue);
                                                         // 提取匹配结果
-                                                        var matchesCondFrom = matchHasCondFrom.Cast<Match>().Select(m => m.Value).ToArray();
+                                                        var matchedPaths = matches.Cast<Match>().Select(m => m.Value).ToArray();
 
-                                                        foreach (string match in matchesCondFrom)
+                                                        foreach (string match in matchedPaths)
                                                             watchPaths.Add(match);
                                                     }
                                                 }
@@ -505,23 +500,23 @@ namespace Render.Scenes
                     var pathKey = Db.FormatPath((string)watchPath);
 
                     // Returns an empty array when the path is not watched yet.
-                    JArray temp = JSON.JArrayGet(watch[pathKey], "");
+                    JArray pathJobs = JSON.JArrayGet(watch[pathKey], "");
 
-                    JObject po = null;
-                    for (int i = 0; i < temp.Count; i++)
+                    JObject existingJob = null;
+                    for (int i = 0; i < pathJobs.Count; i++)
                     {
-                        JObject tmp = (JObject)temp[i];
-                        if (string.Equals((string)tmp["_cid"], (string)JSON.Get(item, "_cid")))
+                        JObject pathJob = (JObject)pathJobs[i];
+                        if (string.Equals((string)pathJob["_cid"], (string)JSON.Get(item, "_cid")))
                         {
-                            po = tmp;
+                            existingJob = pathJob;
                             break;
                         }
                     }
 
                     // A job is registered only once per path, compared by its "_cid".
-                    if (po == null)
-                        temp.Add(item);
-                    watch[pathKey] = temp;
+                    if (existingJob == null)
+                        pathJobs.Add(item);
+                    watch[pathKey] = pathJobs;
                 }
             }
         }
@@ -553,39 +548,39 @@ namespace Render.Scenes
                 {
                     { "exitTransitionSceneUuid", exitTransitionSceneUuid }
                 });
-            JArray sceneTransitionJobsBeforeMount = new JArray();
+            JArray beforeMountJobs = new JArray();
             // Scene-transition jobs are held back here and run by EnterTransition after the
             // elements exist.
             for (int i = 0; i < model.BeforeMount.Count; i++)
             {
-                if (((string)model.BeforeMount[i][(object)"type"]).Equals("sceneTransition"))
+                if (((string)model.BeforeMount[i]["type"]).Equals("sceneTransition"))
                     continue;
-                sceneTransitionJobsBeforeMount.Add(model.BeforeMount[i]);
+                beforeMountJobs.Add(model.BeforeMount[i]);
 
             }
-            await RunJobsAsync(sceneTransitionJobsBeforeMount);
+            await RunJobsAsync(beforeMountJobs);
             // Not awaited, so scene effects run alongside element creation.
             RunEffects(model.Effects);
-            foreach (JToken t2 in externalSounds)
+            foreach (JToken sound in externalSounds)
             {
-                this.AddGameObject((JObject)t2);
+                this.AddGameObject((JObject)sound);
             }
             // When there is no quick autoplay, a fade-in entry without delay starts fully
             // transparent, so the scene does not flash before the transition.
             if (!isQuickAutoplay)
             {
                 // 设置场景入口转场的初始状态
-                foreach (JObject jObject in model.BeforeMount)
+                foreach (JObject job in model.BeforeMount)
                 {
-                    string value = (string)jObject.GetValue("type");
-                    JArray value2 = JSON.JArrayGet(jObject, "effects");
-                    if ("sceneTransition".Equals(value) && value2 != null)
+                    string jobType = (string)job.GetValue("type");
+                    JArray transitionEffects = JSON.JArrayGet(job, "effects");
+                    if ("sceneTransition".Equals(jobType) && transitionEffects != null)
                     {
-                        foreach (JObject jObject2 in value2)
+                        foreach (JObject effect in transitionEffects)
                         {
-                            string value3 = (string)jObject2.GetValue("for");
-                            int value4 = (int)JSON.IntGet(jObject2, "tweenConfig.delay");
-                            if ("fadeIn".Equals(value3) && value4 <= 0)
+                            string effectFor = (string)effect.GetValue("for");
+                            int delay = JSON.IntGet(effect, "tweenConfig.delay");
+                            if ("fadeIn".Equals(effectFor) && delay <= 0)
                             {
                                 this.rootGameObject.GetComponent<CanvasGroup>().alpha = 0f;
                             }
@@ -682,7 +677,7 @@ namespace Render.Scenes
             var jobs = new JArray();
             for (int j = 0; j < model.BeforeMount.Count; j++)
             {
-                if (((string)model.BeforeMount[j][(object)"type"]).Equals("sceneTransition"))
+                if (((string)model.BeforeMount[j]["type"]).Equals("sceneTransition"))
                 {
                     jobs.Add(model.BeforeMount[j]);
                 }
@@ -785,16 +780,16 @@ namespace Render.Scenes
         {
             LogLog.Debug($"{uuid} BeforeDestroy");
             this._lifecycle = "beforeDestroy";
-            JArray jArray = new JArray();
+            JArray beforeDestroyJobs = new JArray();
             for (int i = 0; i < this.model.BeforeDestroy.Count; i++)
             {
                 // Transition jobs are kept out of BeforeDestroy, because ExitTransition runs them.
-                if (!((string)this.model.BeforeDestroy[i][(object)"type"]).Equals("sceneTransition"))
+                if (!((string)this.model.BeforeDestroy[i]["type"]).Equals("sceneTransition"))
                 {
-                    jArray.Add(this.model.BeforeDestroy[i]);
+                    beforeDestroyJobs.Add(this.model.BeforeDestroy[i]);
                 }
             }
-            await this.RunJobsAsync(jArray);
+            await this.RunJobsAsync(beforeDestroyJobs);
         }
 
         public async Task ExitTransition(Action callback = null)
@@ -893,12 +888,12 @@ namespace Render.Scenes
             }
             var canvasGroup = rootGameObject.GetComponent<CanvasGroup>();
             Transform transform = subGameObject.transform;
-            foreach (JObject jobject in animationConfigList)
+            foreach (JObject effectConfig in animationConfigList)
             {
-                string forKey = (string)jobject.GetValue("for");
-                string flashColor = (string)jobject.GetValue("flashColor");
-                var tweenConfig = (JObject)jobject.GetValue("tweenConfig");
-                tweenConfig = Animation.FormattedTweenConfig(tweenConfig, jobject, null, new JObject() { ["variables"] = GetProps() });
+                string forKey = (string)effectConfig.GetValue("for");
+                string flashColor = (string)effectConfig.GetValue("flashColor");
+                var tweenConfig = (JObject)effectConfig.GetValue("tweenConfig");
+                tweenConfig = Animation.FormattedTweenConfig(tweenConfig, effectConfig, null, new JObject() { ["variables"] = GetProps() });
                 float delay = JSON.FloatGet(tweenConfig, "delay");
                 float.TryParse((string)tweenConfig.GetValue("duration"), out float duration);
                 LogLog.Debug($"{uuid} RunEffects: forKey={forKey}");
@@ -906,7 +901,7 @@ namespace Render.Scenes
                 {
                     case "shake":
                         {
-                            float.TryParse((string)jobject.GetValue("intensity"), out float intensity);
+                            float.TryParse((string)effectConfig.GetValue("intensity"), out float intensity);
                             transform.DOShakePosition(duration, new Vector2(intensity, intensity)).SetDelay(delay).OnComplete(delegate
                             {
                                 doneCount++;
@@ -938,8 +933,8 @@ namespace Render.Scenes
                             // Zoom in, zoom out and scale all tween to the same target taken from
                             // props.zoom, so the direction depends only on that value compared
                             // with the current scale.
-                            float num = Render.Utils.Float.FromString((string)JSON.Get(tweenConfig, "props.zoom"));
-                            transform.DOScale(new Vector3(num, num, 1f), duration).SetDelay(delay).OnComplete(delegate
+                            float zoom = Render.Utils.Float.FromString((string)JSON.Get(tweenConfig, "props.zoom"));
+                            transform.DOScale(new Vector3(zoom, zoom, 1f), duration).SetDelay(delay).OnComplete(delegate
                             {
                                 doneCount++;
                             });
@@ -1006,16 +1001,16 @@ namespace Render.Scenes
 
         public void RunSceneJobs(JArray jobs, string scope)
         {
-            string sceneType = (string)model.Type ?? "";
+            string sceneType = model.Type ?? "";
             // jobs filter scene type
-            JArray jobs2 = JSON.Filter(jobs, new JObject() { ["type"] = "scene" });
+            JArray sceneJobs = JSON.Filter(jobs, new JObject() { ["type"] = "scene" });
             // In element scope the first scene job's "for" value replaces the model's scene type,
             // so the element's own routing decides what happens.
             if (scope == "element")
             {
-                sceneType = (string)JSON.Get(jobs2, "[0].for") ?? "";
+                sceneType = (string)JSON.Get(sceneJobs, "[0].for") ?? "";
             }
-            JArray afterSceneList = JSON.Filter(jobs2, new JObject() { ["for"] = sceneType }) ?? new JArray();
+            JArray afterSceneList = JSON.Filter(sceneJobs, new JObject() { ["for"] = sceneType }) ?? new JArray();
             LogLog.Debug($"{uuid} sceneType={sceneType} {afterSceneList.Count}");
             // With no matching scene job nothing is routed, except for folder types, which
             // continue so a warning can be logged.
@@ -1200,11 +1195,11 @@ namespace Render.Scenes
         private async Task LoadResource(JArray array)
         {
             LogLog.Debug($"{uuid} LoadResource");
-            foreach (JObject jobject in array)
+            foreach (JObject resource in array)
             {
-                string type = jobject.GetValue("type")?.ToString() ?? "";
-                string url = jobject.GetValue("url")?.ToString() ?? "";
-                LogLog.Debug($"{uuid} LoadResource type={type} url={url} config={jobject}");
+                string type = resource.GetValue("type")?.ToString() ?? "";
+                string url = resource.GetValue("url")?.ToString() ?? "";
+                LogLog.Debug($"{uuid} LoadResource type={type} url={url} config={resource}");
                 // URLs containing template characters are not preloaded, because they depend on
                 // runtime values.
                 if (!Regex.IsMatch(url, "[${}]"))
@@ -1248,7 +1243,7 @@ namespace Render.Scenes
             // several match, the last one wins.
             var packConfigList = JSON.JArrayGet(Game.staticGameJson, "app.packs");
 
-            JArray tmpEffectList = new JArray();
+            JArray animateEffects = new JArray();
             foreach (JObject effectObj in effects)
             {
                 string effectType = (string)effectObj.GetValue("type");
@@ -1262,7 +1257,7 @@ namespace Render.Scenes
                         case "mask":
                             break;
                         case "animate":
-                            tmpEffectList.Add(effectObj);
+                            animateEffects.Add(effectObj);
                             break;
                         case "pack":
                             {
@@ -1280,7 +1275,7 @@ namespace Render.Scenes
                                     var packEffects = JSON.JArrayGet(packData, "effects");
                                     for (int j = 0; j < packEffects.Count; j++)
                                     {
-                                        tmpEffectList.Add(packEffects[j]);
+                                        animateEffects.Add(packEffects[j]);
                                     }
                                 }
                             }
@@ -1288,11 +1283,11 @@ namespace Render.Scenes
                     }
                 }
             }
-            if (tmpEffectList.Count > 0)
+            if (animateEffects.Count > 0)
             {
                 // All effects of one element share one Animation, resolved against the current
                 // props. It is only prepared here and played later by RunElementEffects.
-                var jObject = new JObject() { ["animations"] = tmpEffectList, ["variables"] = GetProps() };
+                var jObject = new JObject() { ["animations"] = animateEffects, ["variables"] = GetProps() };
                 Animation animation = new Animation(jObject, elObj);
                 animation.Prepare();
                 animations.Add(animation);
@@ -1481,7 +1476,7 @@ namespace Render.Scenes
             // The delay is read now because NextScene gets a new first job carrying only this
             // delay, and the stored params are passed through unchanged. For example, a stored
             // delay of 500 gives a 500 ms wait before model.Next runs.
-            var delay = (int)JSON.IntGet(_nextParams, "delay"); // 先备份，会被重置
+            var delay = JSON.IntGet(_nextParams, "delay"); // 先备份，会被重置
             // A "user_if" target is worked out again at click time against the current props, so
             // values changed since mounting decide the branch.
             if ("user_if".Equals((string)_nextParams.GetValue("sceneType")))

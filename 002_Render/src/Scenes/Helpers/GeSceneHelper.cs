@@ -43,13 +43,13 @@ namespace Render.Scenes.Helpers
                 const float anchorY = 0.5f;
                 // 计算boundBox
                 JArray groupElements = new JArray();
-                foreach (var se in elements)
+                foreach (var element in elements)
                 {
-                    JObject obj = (JObject)se;
-                    string groupId = (string)obj["groupId"];
+                    JObject elementObj = (JObject)element;
+                    string groupId = (string)elementObj["groupId"];
                     if (cId.Equals(groupId))
                     {
-                        JObject newObj = (JObject)se.DeepClone();
+                        JObject newObj = (JObject)element.DeepClone();
                         JObject newObjStyle = newObj.JObjectGet("style");
                         float.TryParse((string)newObjStyle.Get("left"), out var newObjLeft);
                         float.TryParse((string)newObjStyle.Get("top"), out var newObjTop);
@@ -190,10 +190,10 @@ namespace Render.Scenes.Helpers
              * 为了保持兼容性，在这里添加代码把style的配置写到外层。（对于props里面的配置，需要在调用此函数之前应用）
              */
 
-            JObject style1 = (JObject)style.DeepClone();
+            JObject styleCopy = (JObject)style.DeepClone();
             // Enumerate a clone because style is written inside the loop, and a JObject cannot
             // change while it is being enumerated.
-            foreach (var prop in style1)
+            foreach (var prop in styleCopy)
             {
                 string propName = prop.Key;
                 JToken propValue = prop.Value;
@@ -306,7 +306,7 @@ namespace Render.Scenes.Helpers
                 // then created later with the replaced data, and no live element is touched.
                 if (lifecycle.Equals("beforeMount"))
                 {
-                    JObject obj = targetElementConfig.JObjectGet("");
+                    JObject targetConfig = targetElementConfig.JObjectGet("");
                     /*
                      * BeforeMount 动作，举例
                      * [
@@ -321,9 +321,9 @@ namespace Render.Scenes.Helpers
                      *      }
                      * ]
                      */
-                    var origin = TranslateElement((JObject)((JToken)job.JObjectGet("payload")).DeepClone());
-                    JSON.Merge(obj, origin);
-                    rawElements[index] = obj;
+                    var origin = TranslateElement((JObject)job.JObjectGet("payload").DeepClone());
+                    JSON.Merge(targetConfig, origin);
+                    rawElements[index] = targetConfig;
                     return;
                 }
                 
@@ -353,7 +353,7 @@ namespace Render.Scenes.Helpers
 
             // The payload is formatted and translated on a copy that carries the target's _cid
             // before it is patched in. This also applies to an element created just above.
-            JObject targetElementConfigPatch = (JObject)((JToken)job.JObjectGet("payload")).DeepClone();
+            JObject targetElementConfigPatch = (JObject)job.JObjectGet("payload").DeepClone();
             targetElementConfigPatch["_cid"] = targetElementCid;
             FormatGameObjData(targetElementConfigPatch, props);
             TranslateElement(targetElementConfigPatch);
@@ -382,10 +382,10 @@ namespace Render.Scenes.Helpers
             }
         }
 
-        public static void RunAudioJob(GeScene scene, JObject obj)
+        public static void RunAudioJob(GeScene scene, JObject option)
         {
-            string action = (string)obj.Get("job.action");
-            JObject payload = obj.JObjectGet("job.payload");
+            string action = (string)option.Get("job.action");
+            JObject payload = option.JObjectGet("job.payload");
             JArray stopTypeList = payload.JArrayGet("stopTypeList");
             JArray stopList = payload.JArrayGet("stopList");
             List<Component> needStopList = new List<Component>();
@@ -453,7 +453,7 @@ namespace Render.Scenes.Helpers
             // entry's t array within that same entry.
             foreach (var item in propsConfig)
             {
-                JArray translate = item.Value[(object)"t"]?.ToObject<JArray>() ?? new JArray();
+                JArray translate = item.Value["t"]?.ToObject<JArray>() ?? new JArray();
                 if (translate.Count <= 0)
                 {
                     continue;
@@ -464,14 +464,14 @@ namespace Render.Scenes.Helpers
                 {
                     JObject tObj = (JObject)tc;
                     string tk = (string)tObj.GetValue("key");
-                    var data0 = propsConfig.Get($"{key}.{tk}");
-                    propsConfig.Set($"{key}.{tk}", I18n.Trans(tk,translate, (string)data0));
+                    var value = propsConfig.Get($"{key}.{tk}");
+                    propsConfig.Set($"{key}.{tk}", I18n.Trans(tk,translate, (string)value));
                 }
             }
 
             foreach (var item in propsConfig)
             {
-                JToken dft = item.Value[(object)"default"];
+                JToken dft = item.Value["default"];
                 // The scene parameter wins over the declared default. String values are resolved
                 // against props, so a value can refer to props set earlier in this loop. With
                 // neither, the prop is null.
@@ -492,13 +492,13 @@ namespace Render.Scenes.Helpers
                 string tk = (string)tObj.GetValue("key");
                 // Strips a leading "params" or "params.", so "params.title" translates
                 // res["title"]. A bare "params" leaves an empty key and is skipped.
-                string tkRText = Regex.Replace(tk, @"^params\.?", "");
+                string propPath = Regex.Replace(tk, @"^params\.?", "");
 
-                if (!string.IsNullOrEmpty(tkRText))
+                if (!string.IsNullOrEmpty(propPath))
                 {
                     // `/^params./` 去掉 'params'，或者 'params.'
-                    string data0 = (string)res.Get(tkRText);
-                    res.Set(tkRText, I18n.Trans(tk ,tConfig, data0));
+                    string value = (string)res.Get(propPath);
+                    res.Set(propPath, I18n.Trans(tk ,tConfig, value));
                 }
             }
 
@@ -537,10 +537,10 @@ namespace Render.Scenes.Helpers
             float minTop = 1080;
             float maxWidth = -999999f;
             float maxHeight = -999999f;
-            foreach (var se in elements)
+            foreach (var element in elements)
             {
-                JObject obj = (JObject)se;
-                JObject style = obj.JObjectGet("style");
+                JObject elementObj = (JObject)element;
+                JObject style = elementObj.JObjectGet("style");
                 float width = style.FloatGet("width");
                 float height = style.FloatGet("height");
                 float left = style.FloatGet("left");
@@ -599,14 +599,13 @@ namespace Render.Scenes.Helpers
                 }
             }
 
-            JObject res = new JObject()
+            return new JObject()
             {
                 ["minLeft"] = minLeft,
                 ["minTop"] = minTop,
                 ["maxWidth"] = maxWidth,
                 ["maxHeight"] = maxHeight
             };
-            return res;
         }
     }
 }

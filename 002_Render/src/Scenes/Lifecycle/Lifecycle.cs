@@ -152,8 +152,8 @@ namespace Render.Scenes.Lifecycle.States
         /// </summary>
         public override async void Invoke(GeScene scene)
         {
-            var jLifeSeq = JSON.JArrayGet(scene.model.Job, "t");
-            scene.SetProps(scene.model.Props, scene.model.Parameters, jLifeSeq);
+            var tConfig = JSON.JArrayGet(scene.model.Job, "t");
+            scene.SetProps(scene.model.Props, scene.model.Parameters, tConfig);
             scene.SetWatch();
 
             // BeforeMount jobs are only created here; base.Invoke is not called, so they are not
