@@ -35,7 +35,7 @@ namespace Render.Components.Effects
                 }
                 tween = tween.SetLoops(config.repeat, loopType);
             }
-            tween.OnComplete(() => { OnEffectCompleted?.Invoke(); }); ;
+            tween.OnComplete(() => { OnEffectCompleted?.Invoke(); });
 
             return tween;
         }

@@ -27,9 +27,9 @@ namespace Render.View.Popup
 		private Text errorMsg;
 		private Text tip;
 
-		private GameObject sendResetPasswod;
-		private Text sendResetPasswodText;
-		private Button sendResetPasswodButton;
+		private GameObject sendResetPassword;
+		private Text sendResetPasswordText;
+		private Button sendResetPasswordButton;
 
 		public bool isActive = false;
 		private GeScene currentGeScene;
@@ -78,21 +78,21 @@ namespace Render.View.Popup
 			this.errorMsg = GameObject.Find(root + "ErrorMsg").GetComponent<Text>();
 			this.tip = GameObject.Find(root + "Tip").GetComponent<Text>();
 
-			this.sendResetPasswod = GameObject.Find(root + "ResetPassword");
-			this.sendResetPasswodText = this.sendResetPasswod.GetComponent<Text>();
-			this.sendResetPasswodButton = this.sendResetPasswod.GetComponent<Button>();
+			this.sendResetPassword = GameObject.Find(root + "ResetPassword");
+			this.sendResetPasswordText = this.sendResetPassword.GetComponent<Text>();
+			this.sendResetPasswordButton = this.sendResetPassword.GetComponent<Button>();
 
 			this.signinButton.interactable = true;
 			this.signupButton.interactable = true;
 			this.closeButton.interactable = true;
-			this.sendResetPasswodButton.interactable = true;
+			this.sendResetPasswordButton.interactable = true;
 
 			// Listeners are added, not replaced, so calling Init twice would fire each handler
 			// twice per click.
 			this.signinButton.onClick.AddListener(SignIn);
 			this.signupButton.onClick.AddListener(SignUp);
 			this.closeButton.onClick.AddListener(Close);
-			this.sendResetPasswodButton.onClick.AddListener(SendResetPassword);
+			this.sendResetPasswordButton.onClick.AddListener(SendResetPassword);
 
 			this.errorMsg.text = "";
 			this.tip.text = "";
@@ -200,7 +200,7 @@ namespace Render.View.Popup
 				// error.
 				if (e.Message.Contains("INVALID_PASSWORD") || e.Message.Contains("EMAIL_NOT_FOUND"))
 				{
-					this.sendResetPasswod.SetActive(true);
+					this.sendResetPassword.SetActive(true);
 				}
 			}
 		}
@@ -245,7 +245,7 @@ namespace Render.View.Popup
 				this.errorMsg.text = this.GetLangConfigValue(e.Message);
 				if (e.Message.Contains("INVALID_PASSWORD") || e.Message.Contains("EMAIL_NOT_FOUND"))
 				{
-					this.sendResetPasswod.SetActive(true);
+					this.sendResetPassword.SetActive(true);
 				}
 			}
 		}
@@ -337,7 +337,7 @@ namespace Render.View.Popup
 			this.passwordPlaceholder.text = this.GetLangConfigValue("passwordPlaceholder");
 			this.signinButtonText.text = this.GetLangConfigValue("signinButtonText");
 			this.signupButtonText.text = this.GetLangConfigValue("signupButtonText");
-			this.sendResetPasswodText.text = this.GetLangConfigValue("sendResetPasswodText");
+			this.sendResetPasswordText.text = this.GetLangConfigValue("sendResetPasswordText");
 
 			// The success messages are resolved here and cached, so they follow the language of
 			// the last Display call, not the current language.
@@ -356,14 +356,14 @@ namespace Render.View.Popup
 			// When _lang matches no locale, TryParse leaves locale at the enum's default value;
 			// that yields Default only if Default is the zero member, and an ELocaleType with no
 			// LangConfig entry makes the indexer throw.
-			Dictionary<string, string> locastStrList = PopupSigninSignup.LangConfig[locale];
+			Dictionary<string, string> localeStrList = PopupSigninSignup.LangConfig[locale];
 
 			// Lookup order is the chosen locale, then the Default table, then the key itself, so
 			// an untranslated key still shows something instead of throwing; empty tables such as
 			// EN_US, IT_IT and PL_PL fall through to Default.
-			if (locastStrList.ContainsKey(key))
+			if (localeStrList.ContainsKey(key))
 			{
-				return locastStrList[key];
+				return localeStrList[key];
 			}
 			// Exception messages arrive here as keys, so a server error with no entry is shown to
 			// the player as its raw message text.
@@ -397,7 +397,7 @@ namespace Render.View.Popup
 					{ "errMsg/passwordInvalid", "Password is too short, at least 6 characters are required." },
 					{ "signupSuccessMsg", " Login successfully! You will receive news about our upcoming games from time to time.\nPlease remember to check your emails and pay attention to our future game announcements." },
 					{ "errMsg/emailNotExist", "Email not exist." },
-					{ "sendResetPasswodText", "Send reset password email" },
+					{ "sendResetPasswordText", "Send reset password email" },
 					{ "sendResetPasswordSuccessMsg", "Send reset password email successfully.\nPlease to check your emails and complete reset password." },
 
 
@@ -594,7 +594,7 @@ namespace Render.View.Popup
 					{ "errMsg/passwordInvalid", "Şifre çok kısa, en az 6 karakter olmalı." },
 					{ "signupSuccessMsg", "Giriş başarılı! Zaman zaman gelecek oyunlarımızla ilgili haberler alacaksınız.\nLütfen e-postalarınızı kontrol etmeyi ve oyun duyurularımızı takip etmeyi unutmayın." },
 					{ "errMsg/emailNotExist", "E-posta mevcut değil." },
-					{ "sendResetPasswodText", "Şifre sıfırlama e-postası gönder" },
+					{ "sendResetPasswordText", "Şifre sıfırlama e-postası gönder" },
 					{ "sendResetPasswordSuccessMsg", "Şifre sıfırlama e-postası başarıyla gönderildi.\nLütfen şifre sıfırlama işleminizi tamamlamak için e-posta adresinizi kontrol edin." },
 
 					{ "TOO_MANY_ATTEMPTS_TRY_LATER : Access to this account has been temporarily disabled due to many failed login attempts. You can immediately restore it by resetting your password or you can try again later.", "Çok fazla yanlış deneme, lütfen daha sonra tekrar deneyin." },
@@ -618,7 +618,7 @@ namespace Render.View.Popup
 					{ "errMsg/passwordInvalid", "密码太短，最少需要6位数" },
 					{ "signupSuccessMsg", "登入成功 ! 我们将不定时寄送我们后续的游戏情报到此邮箱\n请记得定期收信，关注我们后面的游戏讯息" },
 					{ "errMsg/emailNotExist", "Email not exist." },
-					{ "sendResetPasswodText", "重设密码" },
+					{ "sendResetPasswordText", "重设密码" },
 					{ "sendResetPasswordSuccessMsg", "成功寄送密码验证信.\n 请前往你的邮箱并且重新设定密码" },
 
 					{ "TOO_MANY_ATTEMPTS_TRY_LATER : Access to this account has been temporarily disabled due to many failed login attempts. You can immediately restore it by resetting your password or you can try again later.", "错误次数太多，请稍后再试" },
@@ -642,7 +642,7 @@ namespace Render.View.Popup
 					{ "errMsg/passwordInvalid", "密碼太短，最少需要6位數" },
 					{ "signupSuccessMsg", "登入成功 ! 我們將不定時寄送我們後續的遊戲情報到此郵箱\n請記得定期收信，關注我們後面的遊戲訊息" },
 					{ "errMsg/emailNotExist", "Email not exist." },
-					{ "sendResetPasswodText", "重設密碼" },
+					{ "sendResetPasswordText", "重設密碼" },
 					{ "sendResetPasswordSuccessMsg", "成功寄送密碼驗證信.\n 請前往你的郵箱並且重新設定密碼" },
 
 					{ "TOO_MANY_ATTEMPTS_TRY_LATER : Access to this account has been temporarily disabled due to many failed login attempts. You can immediately restore it by resetting your password or you can try again later.", "錯誤次數太多，請稍後再試" },

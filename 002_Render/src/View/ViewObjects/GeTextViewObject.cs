@@ -22,13 +22,13 @@ namespace Render.View.ViewObjects
 		{
 			_group = AddUniComponent<CanvasGroup>();
 			_transform = AddUniComponent<RectTransform>();
-			PrepareUIBackgroud();
+			PrepareUIBackground();
 			PrepareUIContent();
 			PrepareScroll();
 			PrepareOutline();
 		}
 
-		private void PrepareUIBackgroud()
+		private void PrepareUIBackground()
 		{
 			_uImg_bg = AddUniComponent<Image>();
 			// Alpha 1 out of 255 leaves the background nearly invisible while still an enabled
